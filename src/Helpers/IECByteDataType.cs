@@ -1,0 +1,11 @@
+using System;
+
+namespace Mx80HARTGatewayGUI.Helpers
+{
+    /// <summary>
+    /// Represents a Byte data type
+    /// </summary>
+    internal class IECByteDataType
+    {
+    }
+}

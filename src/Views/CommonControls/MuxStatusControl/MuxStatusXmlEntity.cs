@@ -1,0 +1,26 @@
+using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;
+using System.Xml.Serialization;
+using System.Xml;
+using MmSoftware.DtmManager.DtmUi.ViewModel;
+using Mx80HARTGatewayGUI;
+using MmSoftware.DtmManager.DtmUi.WinFormsControls;
+using System.Windows.Forms;
+using Mx80HARTGatewayGUI.DeviceComm.ControlProtocol;
+using Mx80HARTGatewayGUI.DeviceComm.ControlProtocol.MuxHartGateway;
+using Mx80HARTGatewayGUI.Helpers;
+using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities.SerializingEntities.DeviceInstanceIDEntities;
+using Mx80HARTGatewayGUI.Services;
+
+namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
+{
+        /// <summary>
+        /// Serialised control info that carries the mux status as a "MuxStatus" XML attribute.
+        /// </summary>
+        public class MuxStatusXmlEntity : FdtControlInfo
+        {
+
+            [XmlAttribute(AttributeName = "MuxStatus")]
+            public string MuxStatusXml { get; set; }
+
+        }
+}

@@ -1,0 +1,80 @@
+using System.Xml;
+using System.Xml.Serialization;
+using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;
+using Mx80HARTGatewayGUI.Views;
+using Mx80HARTGatewayGUI.DtmIntegration.Mapping;
+using MmSoftware.DtmManager.DtmUi.ViewModel;
+
+
+namespace Mx80HARTGatewayGUI.Views
+{
+	class IOMappingGridEntryViewModelMapper : ViewModelControlMapper<IOMappingControlXmlEntity, DtmIntegration.XmlEntities.ControlDataInfo, IOMappingGridEntryViewModel>
+	{
+		public override IOMappingGridEntryViewModel CreateViewModel(IOMappingControlXmlEntity layoutInfo)
+		{
+			var controlViewModel = new IOMappingGridEntryViewModel();
+
+			this.MapLayoutAttributes(controlViewModel, layoutInfo);
+
+			return controlViewModel;
+		}
+
+		public override void MapControlData(DtmIntegration.XmlEntities.ControlDataInfo controlDataInfo, IOMappingGridEntryViewModel controlViewModel)
+		{
+			base.MapControlData(controlDataInfo, controlViewModel);
+
+			if (controlDataInfo.ModifiedSpecified)
+			{
+				controlViewModel.Modified = controlDataInfo.Modified;
+			}
+
+			controlViewModel.Value = controlDataInfo.Value;
+		}
+	}
+
+	/// <summary>
+	/// One instance of this mapper serves every IOMapping control, so InitialXml and Isinitialized
+	/// are shared and not kept per view model.
+	/// </summary>
+	public class IOMappingControlViewModelMapper : ViewModelControlMapper<IOMappingControlXmlEntity, DtmIntegration.XmlEntities.ControlDataInfo, IOMappingControlViewModel>
+	{
+		public string InitialXml { set; get; }
+		public bool Isinitialized { get; set; }
+		
+		public override IOMappingControlViewModel CreateViewModel(IOMappingControlXmlEntity layoutInfo)
+		{
+			// Each new view model resets the flag, so the next MapControlData call takes a fresh
+			// baseline.
+			Isinitialized = false;
+			var controlViewModel = new IOMappingControlViewModel();
+
+			this.MapLayoutAttributes(controlViewModel, layoutInfo);
+
+			return controlViewModel;
+		}
+
+		public override void MapControlData(DtmIntegration.XmlEntities.ControlDataInfo controlDataInfo, IOMappingControlViewModel controlViewModel)
+		{
+			// Only the first value after CreateViewModel is kept as the baseline. Later updates
+			// change Value but leave InitialXml as it is.
+			if (!Isinitialized)
+			{
+				InitialXml = controlDataInfo.Value; //Keeping this initial Xml data to be compared with later for Modify Xml to be sent to DTM
+				Isinitialized = true;
+			}
+			
+			base.MapControlData(controlDataInfo, controlViewModel);
+
+
+			if (controlDataInfo.ModifiedSpecified)
+			{
+				controlViewModel.Modified = controlDataInfo.Modified;
+			}
+
+			controlViewModel.Value = controlDataInfo.Value;
+			// The baseline is copied on every update so the view model can compare it with the
+			// current Value.
+			controlViewModel.InitialXml = InitialXml; 
+		}
+	}
+}

@@ -1,0 +1,61 @@
+using MmSoftware.DtmManager.DtmUi.ViewModel;
+
+namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
+{
+    /// <summary>
+    /// View-model supporting multiplexer status.
+    /// </summary>
+    public class MultiplexerStatusControlViewModel : ApplicationViewViewModel
+    {
+        /// <summary>
+        /// Holds control property of multiplexer status.
+        /// </summary>
+        private string _identityValue;
+
+        /// <summary>
+        /// Raises change notifications under the name "MultiplexerStatus", not under the property's
+        /// own name, so bindings must listen for that name.
+        /// </summary>
+        public string IdentityValue
+        {
+            get { return _identityValue; }
+            set { SetProperty(ref _identityValue, value, PropertyNames.MuxStatus); }
+        }
+
+        private LayoutManager _layoutManager;
+
+        public LayoutManager LayoutManager
+        {
+            get
+            {
+                return _layoutManager;
+            }
+            set
+            {
+                SetProperty(ref _layoutManager, value, PropertyNames.LayoutManager);
+            }
+        }
+
+        private bool _verticalDivider;
+
+        public bool VerticalDivider
+        {
+            get { return _verticalDivider; }
+            set { SetProperty(ref _verticalDivider, value, PropertyNames.VerticalDivider); }
+        }
+
+
+
+        #region Properties
+        /// <summary>
+        /// A static class containing the property names
+        /// </summary>
+        public static class PropertyNames
+        {
+            public const string MuxStatus = "MultiplexerStatus";
+            public const string LayoutManager = "LayoutManager";
+            public const string VerticalDivider = "VerticalDivider";
+        }
+        #endregion
+    }
+}
