@@ -4,7 +4,6 @@ using System.Text;
 using Jigfdt.Fdt100;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using Mx80HARTGatewayGUI.DtmIntegration.Mapping;
-using Mx80HARTGatewayGUI.DtmIntegration.ViewModels;
 using Mx80HARTGatewayGUI.DtmIntegration;
 using Mx80HARTGatewayGUI.FdtActiveX;
 using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;

@@ -7,16 +7,12 @@ using Mx80HARTGatewayGUI.Views.CommonControls.CustomCheckBox;
 using Mx80HARTGatewayGUI.Views.CommonControls.DeviceDetailsView;
 using Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl;
 using Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl;
-using Mx80HARTGatewayGUI.Views.EIPConfigControl;
 using Mx80HARTGatewayGUI.Views.InstrumentStatus;
 using Mx80HARTGatewayGUI.Views.InstrValues;
 using Mx80HARTGatewayGUI.Views.ModuleInfo;
-using Mx80HARTGatewayGUI.Constants;
 using Mx80HARTGatewayGUI.Views;
-using Mx80HARTGatewayGUI.Views.SNMPConfigControl;
 using Mx80HARTGatewayGUI.Views.HostCommunicationStatus;
 using Mx80HARTGatewayGUI.Views.MultiplexerStatus;
-using Mx80HARTGatewayGUI.Views.ParamConfig;
 
 namespace Mx80HARTGatewayGUI
 {

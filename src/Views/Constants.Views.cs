@@ -1,6 +1,5 @@
 namespace Mx80HARTGatewayGUI.Views
 {
-    using DTM.dtmLOADER;
     using Mx80HARTGatewayGUI.DtmIntegration;
 
     /// <summary>

@@ -1,6 +1,5 @@
 #region Using directives
 
-using Mx80HARTGatewayGUI.CommonLib;
 using Mx80HARTGatewayGUI.Properties;
 using System;
 using System.Drawing;
@@ -19,7 +18,6 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 
 using Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl;
-using Mx80HARTGatewayGUI.CommonLib;
 
 public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlViewModel>
 {

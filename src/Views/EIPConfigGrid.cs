@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 using System.ComponentModel;
-using MmSoftware.DtmManager.DtmUi.WinFormsControls.TreeGrid;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Mx80HARTGatewayGUI.Views

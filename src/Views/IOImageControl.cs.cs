@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
-using SchneiderInterface;
 using MmSoftware.DtmManager.DtmUi.Resources;
 
 namespace Mx80HARTGatewayGUI.Views

@@ -8,6 +8,13 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 
 namespace Mx80HARTGatewayGUI.Views
 {
+	/// <summary>
+	/// Layout entity of the process-data mapping control; adds nothing to FdtControlInfo.
+	/// </summary>
+	public class IOMappingControlXmlEntity : FdtControlInfo
+	{
+	}
+
 	class IOMappingGridEntryViewModelMapper : ViewModelControlMapper<IOMappingControlXmlEntity, DtmIntegration.XmlEntities.ControlDataInfo, IOMappingGridEntryViewModel>
 	{
 		public override IOMappingGridEntryViewModel CreateViewModel(IOMappingControlXmlEntity layoutInfo)

@@ -7,7 +7,6 @@ using Mx80HARTGatewayGUI.DtmIntegration.Mapping;
 using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
-using MmSoftware.DtmManager.DtmUi.WinFormsControls.TreeGrid;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using System.Globalization;

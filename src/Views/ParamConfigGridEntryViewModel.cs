@@ -1,4 +1,3 @@
-using MmSoftware.DtmManager.DtmUi.Interface.ViewModel;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using System;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FDT;
 using System.ComponentModel;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
@@ -11,19 +10,6 @@ using MmSoftware.DtmManager.DtmUi.Resources;
 
 namespace Mx80HARTGatewayGUI.Views
 {
-    /// <summary>
-    /// Serializable structure that holds selected user preferences
-    /// </summary>
-    public class ParametersControlXmlEntity : GenericViewInfo
-    {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ParametersControlXmlEntity"/> class.
-        /// </summary>
-        public ParametersControlXmlEntity()
-        {
-        }
-    }
-
     /// <summary>
     /// UI element that displays a device's parameters.
     /// </summary>

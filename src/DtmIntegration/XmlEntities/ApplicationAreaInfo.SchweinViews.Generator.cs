@@ -1,5 +1,3 @@
-using Schneider.Foundation.Helpers;
-using Schneider.Foundation.OperationResultSystem.ResultClasses;
 
 using Mx80HARTGatewayGUI.Helpers;
 using Mx80HARTGatewayGUI;

@@ -3,8 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
-using Schneider.Foundation.Helpers;
-using Schneider.Foundation.Runtime.Logging;
 
 namespace Mx80HARTGatewayGUI.DtmIntegration.XmlEntities
 {

@@ -1,4 +1,3 @@
-using MmSoftware.DtmManager.DtmUi.Interface.ViewModel;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 
 namespace Mx80HARTGatewayGUI.Views.InstrumentStatus

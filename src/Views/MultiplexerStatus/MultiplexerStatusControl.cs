@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Mx80HARTGatewayGUI.DtmIntegration.ViewModelInstance;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 using Mx80HARTGatewayGUI.Properties;

@@ -5,11 +5,7 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 using Mx80HARTGatewayGUI;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 using System.Windows.Forms;
-using Mx80HARTGatewayGUI.DeviceComm.ControlProtocol;
-using Mx80HARTGatewayGUI.DeviceComm.ControlProtocol.MuxHartGateway;
 using Mx80HARTGatewayGUI.Helpers;
-using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities.SerializingEntities.DeviceInstanceIDEntities;
-using Mx80HARTGatewayGUI.Services;
 
 namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
 {
