@@ -9,3 +9,17 @@ namespace Jigfdt.Fdt100
     {
     }
 }
+
+namespace Jigfdt.Fdt100
+{
+    /// <summary>
+    /// The entry of a DTM user interface: the frame initialises it with its invoke id and DTM, and
+    /// prepares it for release before it closes it.
+    /// </summary>
+    public interface IFdtActiveX
+    {
+        void Init(string invokeId, IDtm dtm);
+
+        void PrepareToRelease();
+    }
+}

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using MmSoftware.DtmManager.DtmUi.ViewModel;
+using MmSoftware.DtmManager.DtmUi.WinFormsControls;
+
+namespace Mx80HARTGatewayGUI.Tests
+{
+    /// <summary>
+    /// Finding controls in a shown form.
+    /// </summary>
+    internal static class Forms
+    {
+        /// <summary>
+        /// Shows the control in a form, so that it loads as it does for the user.
+        /// </summary>
+        public static Form Show(Control control)
+        {
+            Form form = new Form { Width = 1000, Height = 700 };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control descendant in All(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The control of the given type that shows the control view model with the tag.
+        /// </summary>
+        public static T Find<T>(Control parent, string tag) where T : Control
+        {
+            return All(parent).OfType<T>().Single(c => Tag(c) == tag);
+        }
+
+        private static string Tag(Control control)
+        {
+            System.Reflection.PropertyInfo property = control.GetType().GetProperty("ViewModelElement");
+            ControlViewModel viewModel = property == null ? null : property.GetValue(control, null) as ControlViewModel;
+            return viewModel == null ? null : viewModel.Tag;
+        }
+    }
+}
