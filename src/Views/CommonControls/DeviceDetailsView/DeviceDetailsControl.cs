@@ -92,9 +92,10 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.DeviceDetailsView
         /// <param name="propertyName">Name of the property.</param>
         private void UpdateProperty(string propertyName)
         {
-            // Only a null or empty name refreshes the labels; change notices for named properties
-            // leave them as they are.
-            bool updateAll = string.IsNullOrEmpty(propertyName);
+            // A null or empty name, or a new device info, refreshes the labels; other change
+            // notices leave them as they are.
+            bool updateAll = string.IsNullOrEmpty(propertyName)
+                || propertyName == DeviceDetailsControlViewModel.PropertyNames.DeviceInformation;
             if (updateAll)
             {
                 if(ViewModelElement.DeviceInfo != null)
