@@ -159,9 +159,9 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
                 ConnectionState state = eip.StatusArea.ConnectionState;
 
                 // Disable the reset button if we're not connected to the device
-                if (state == ConnectionState.DeviceConnected)
+                if (state == ConnectionState.Online)
                 {
-                    // The reset button is enabled only while the device is connected; every other
+                    // The reset button is enabled only while the DTM is online; every other
                     // connection state disables it.
                     this.fdtButtonControl.Enabled = true;
                 }
@@ -187,7 +187,7 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
                 ConnectionState state = eip.StatusArea.ConnectionState;
 
                 // Disable the reset button if we're not connected to the device
-                if (state == ConnectionState.DeviceConnected)
+                if (state == ConnectionState.Online)
                 {
                     this.fdtButtonControl.Enabled = true;
                 }

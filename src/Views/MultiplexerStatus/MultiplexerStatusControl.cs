@@ -293,8 +293,8 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
         /// </summary>
         public void ReleaseViewModelElement()
         {
-            // _viewModel is the only guard here, so a release that runs when _viewModel is null
-            // skips unsubscribing StatusArea and releasing the sub-controls.
+            // _viewModel is set by AttachViewModelElement and cleared here, so only an attached
+            // view model is released, and only once.
             if ((_viewModel != null))
             {
                 _viewModel.PropertyChanged -= HandleViewModelPropertyChanged;
@@ -378,8 +378,9 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
             // attach the specified viewModelElement to this control    
             base.AttachViewModelElement(viewModelElement);
             // Must be set before AttachControlViewModels and the Parent lookup, both of which read
-            // ViewModelElement.
+            // ViewModelElement; _viewModel is what ReleaseViewModelElement checks.
             ViewModelElement = viewModelElement;
+            _viewModel = viewModelElement;
           
 
             // attach the viewModel for each sub-control  
