@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
@@ -44,9 +46,18 @@ namespace Mx80HARTGatewayGUI.Tests
             return All(parent).OfType<T>().Single(c => Tag(c) == tag);
         }
 
+        /// <summary>
+        /// Raises a grid event through its protected On... method, as the grid does for the user.
+        /// </summary>
+        public static void Raise(DataGridView grid, string method, EventArgs e)
+        {
+            grid.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(grid, new object[] { e });
+        }
+
         private static string Tag(Control control)
         {
-            System.Reflection.PropertyInfo property = control.GetType().GetProperty("ViewModelElement");
+            PropertyInfo property = control.GetType().GetProperty("ViewModelElement");
             ControlViewModel viewModel = property == null ? null : property.GetValue(control, null) as ControlViewModel;
             return viewModel == null ? null : viewModel.Tag;
         }

@@ -498,6 +498,12 @@ namespace MmSoftware.DtmManager.DtmUi.WinFormsControls
             _button.Click += delegate { PerformClick(); };
         }
 
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size text = TextRenderer.MeasureText(_button.Text ?? string.Empty, _button.Font);
+            return new Size(Math.Max(text.Width + 24, 75), Math.Max(text.Height + 12, 28));
+        }
+
         /// <summary>
         /// Clicks the button, as the user does.
         /// </summary>
