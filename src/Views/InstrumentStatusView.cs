@@ -171,9 +171,9 @@ namespace Mx80HARTGatewayGUI.Views
             {
                 ((ViewModelElement)dtmUiViewModel.StatusArea).PropertyChanged += StatusAreaPropertyChanged;
                 ConnectionState connState = dtmUiViewModel.StatusArea.ConnectionState;
-                // The reset button starts disabled and is enabled only while the device is
-                // connected; the same test is repeated on every status area change.
-                fdtBtnCtlReset.Enabled = (connState == ConnectionState.DeviceConnected);
+                // The reset button starts disabled and is enabled only while the DTM is online;
+                // the same test is repeated on every status area change.
+                fdtBtnCtlReset.Enabled = (connState == ConnectionState.Online);
             }
         }
 
@@ -187,7 +187,7 @@ namespace Mx80HARTGatewayGUI.Views
                 ConnectionState connState = dtmUiViewModel.StatusArea.ConnectionState;
                 // Any status area property change re-evaluates the state, not just ConnectionState
                 // changes.
-                fdtBtnCtlReset.Enabled = (connState == ConnectionState.DeviceConnected);
+                fdtBtnCtlReset.Enabled = (connState == ConnectionState.Online);
             }
         }
 
