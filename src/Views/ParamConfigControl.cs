@@ -252,7 +252,7 @@ namespace Mx80HARTGatewayGUI.Views
                         if (rootNode is TreeGridView)
                             paramGroupNodeView = new ParamConfigGridEntry(rootNode as TreeGridView).AddTo((TreeGridView)rootNode);
                         else
-                            paramGroupNodeView = new ParamConfigGridEntry((TreeGridView)rootNode).AddTo((TreeGridNode)(rootNode as ParamConfigGridEntry));
+                            paramGroupNodeView = new ParamConfigGridEntry(paramConfigGrid).AddTo((TreeGridNode)(rootNode as ParamConfigGridEntry));
 
                         paramGroupNodeView.AttachViewModelElement(paramGroupNodeViewModel);
                         _childViewModels.Add(paramGroupNodeViewModel);

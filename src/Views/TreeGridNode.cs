@@ -24,6 +24,7 @@ namespace Mx80HARTGatewayGUI.Views
         public TreeGridNode()
         {
             _nodes = new TreeGridNodeCollection(null, this);
+            Cells.CollectionChanged += HandleCellsChanged;
         }
 
         /// <summary>
@@ -163,6 +164,23 @@ namespace Mx80HARTGatewayGUI.Views
                 grid.OnNodeCollapsed(new CollapsedEventArgs(this));
             }
             return true;
+        }
+
+        /// <summary>
+        /// Keeps one cell a column when a cell is replaced: Mono's cell collection inserts the new
+        /// cell before the one it replaces, so that one is removed here.
+        /// </summary>
+        private void HandleCellsChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
+        {
+            TreeGridView grid = ParentTreeGrid;
+            if (e.Action == System.ComponentModel.CollectionChangeAction.Add && grid != null && Cells.Count > grid.Columns.Count)
+            {
+                int index = Cells.IndexOf((DataGridViewCell)e.Element);
+                if (index >= 0 && index + 1 < Cells.Count)
+                {
+                    Cells.RemoveAt(index + 1);
+                }
+            }
         }
 
         #endregion
