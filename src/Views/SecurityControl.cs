@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Linq;
 using System.Xml;
 using MmSoftware.DtmManager.DtmUi.Resources;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
@@ -78,7 +79,8 @@ namespace Mx80HARTGatewayGUI.Views
                 // only clears the selected entries through the view model.
                 e.Handled = true;
                 List<SecurityGridEntryViewModel> configGridRows = new List<SecurityGridEntryViewModel>();
-                foreach (var configRow in securityGrid.SelectedRows)
+                // The grid selects cells, so the rows are those of the selected cells.
+                foreach (var configRow in securityGrid.SelectedCells.Cast<DataGridViewCell>().Select(cell => cell.OwningRow).Distinct())
                 {
                     SecurityGridEntry configRowEntry = configRow as SecurityGridEntry;
                     if (configRowEntry != null)
@@ -89,7 +91,7 @@ namespace Mx80HARTGatewayGUI.Views
                         configRowEntry.ViewModelElement.Validate(String.Empty, String.Empty, false);
                     }
                 }
-                // With cell selection and no selected rows, nothing is reset.
+                // With no selected cells, nothing is reset.
                 if (configGridRows.Count > 0)
                 {
                     ViewModelElement.ResetRows(configGridRows);
@@ -180,9 +182,9 @@ namespace Mx80HARTGatewayGUI.Views
                                         {
                                             if (inNode.Attributes != null)
                                             {
-                                                // This reads "Ipaddr" while the initial XML uses
-                                                // "IpAddr"; XML attribute names are case-sensitive.
-                                                String attrValue = inNode.Attributes["Ipaddr"].Value;
+                                                // The same "IpAddr" as the initial XML and the
+                                                // edits; XML attribute names are case-sensitive.
+                                                String attrValue = inNode.Attributes["IpAddr"].Value;
                                                 if (attrValue != null)
                                                 {
                                                     viewModel.ParamIpAddr = attrValue;

@@ -97,14 +97,11 @@ namespace Mx80HARTGatewayGUI.Views
                 {
                     using (XmlWriter xmlWriter = XmlWriter.Create(memoryStream))
                     {
-                        // An empty list yields no elements, so the applied value is whatever the
-                        // writer emits for an empty document.
+                        // One clear document with a Par per row; the writer closes it when it is
+                        // disposed.
+                        xmlWriter.WriteStartElement("SecurityGridClearRowID");
                         foreach (var instrStatusEntryTemplateViewModel in viewModels)
                         {
-                            // Each row opens two elements but closes only Par; the writer closes
-                            // the open row element when it is disposed or when the next sibling
-                            // starts.
-                            xmlWriter.WriteStartElement("SecurityGridClearRowID");
                             xmlWriter.WriteStartElement("Par");
                             // The id joins the fixed prefix with the row's ParamIndex, so
                             // ParamIndex 3 gives "P_SecurityItem_3".

@@ -42,6 +42,12 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.IPAddressCell
             // below run after it and replace that text.
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             IPAddressEditingControl ctl = DataGridView.EditingControl as IPAddressEditingControl;
+            // Mono's text box cell installs a text box of its own as the editing control; the
+            // address is then edited as text.
+            if (ctl == null)
+            {
+                return;
+            }
             // Save the editing control to set the range of each IP address portion textboxes.
             IPEditingControl = ctl;
             // Set the range of each IP address portion.
