@@ -218,7 +218,7 @@ namespace Mx80HARTGatewayGUI.Views
 			{
 				EIPConfigControlViewModel parentViewModel = this.Parent as EIPConfigControlViewModel;
 
-				if (parentViewModel != null && State != ParameterState.ReadOnly)
+				if (parentViewModel != null && State != ParameterState.ParameterStateInvalid)
 				{
 					parentViewModel.Valid = false;
 					parentViewModel.ErrorCounter++;
@@ -228,7 +228,7 @@ namespace Mx80HARTGatewayGUI.Views
 			{
 				EIPConfigControlViewModel parentViewModel = this.Parent as EIPConfigControlViewModel;
 
-				if (parentViewModel != null && State == ParameterState.ReadOnly)
+				if (parentViewModel != null && State == ParameterState.ParameterStateInvalid)
 				{
 					parentViewModel.ErrorCounter--;
 					if (parentViewModel.ErrorCounter == 0)

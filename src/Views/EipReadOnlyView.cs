@@ -165,7 +165,7 @@ namespace Mx80HARTGatewayGUI.Views
             {                
                 appViewModel.StatusArea.PropertyChanged += StatusAreaPropertyChanged;
                 // The connection state is read but not used further here.
-                bool bStatus = appViewModel.StatusArea.ConnectionState;
+                bool bStatus = appViewModel.StatusArea.ConnectionState == ConnectionState.Online;
                            
             }
         }
@@ -180,7 +180,7 @@ namespace Mx80HARTGatewayGUI.Views
 
             if (appViewModel != null)
             {                
-                bool bEnable = appViewModel.StatusArea.ConnectionState;
+                bool bEnable = appViewModel.StatusArea.ConnectionState == ConnectionState.Online;
             }
         }
        

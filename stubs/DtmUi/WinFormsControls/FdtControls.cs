@@ -377,6 +377,8 @@ namespace MmSoftware.DtmManager.DtmUi.WinFormsControls
                 _panel.Controls.Add(button);
             }
             _showing = false;
+            // The choices take the editor's half of the width.
+            Width = Math.Max(Width, 2 * _panel.GetPreferredSize(Size.Empty).Width + 8);
         }
 
         private void HandleCheckedChanged(object sender, EventArgs e)
