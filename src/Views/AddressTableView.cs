@@ -118,7 +118,7 @@ namespace Mx80HARTGatewayGUI.Views
             dtmRootViewModel.StatusArea.PropertyChanged += StatusAreaPropertyChanged;
             ConnectionState connectionState = dtmRootViewModel.StatusArea.ConnectionState;
             // The current state is read once here because the event reports only later changes.
-            this.fdtBtnCtlAddressTableReset.Enabled = connectionState == ConnectionState.Connected;
+            this.fdtBtnCtlAddressTableReset.Enabled = connectionState == ConnectionState.Online;
          }
 
       }
@@ -132,7 +132,7 @@ namespace Mx80HARTGatewayGUI.Views
          if (ViewModelElement.Parent.Parent is DtmUiViewModel dtmRootViewModel)
          {
             ConnectionState connectionState = dtmRootViewModel.StatusArea.ConnectionState;
-            this.fdtBtnCtlAddressTableReset.Enabled = connectionState == ConnectionState.Connected;
+            this.fdtBtnCtlAddressTableReset.Enabled = connectionState == ConnectionState.Online;
          }
       }
 

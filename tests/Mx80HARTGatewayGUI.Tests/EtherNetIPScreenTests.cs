@@ -18,7 +18,7 @@ namespace Mx80HARTGatewayGUI.Tests
             EipReadOnlyView view = Show(gateway);
             using (view.FindForm())
             {
-                EIPConfigGridEntry[] rows = Rows(view);
+                EIPConfigGridEntry[] rows = Forms.Rows<EIPConfigGridEntry>(view);
 
                 Assert.Equal(new object[] { "Input (T->O)", "RPI", "Input mode", "Input size" }, rows.Select(r => r.Cells[0].Value));
                 Assert.Equal(new object[] { "100", "ms" }, new[] { rows[1].Cells[2].Value, rows[1].Cells[3].Value });
@@ -44,16 +44,16 @@ namespace Mx80HARTGatewayGUI.Tests
             EipReadOnlyView view = Show(gateway);
             using (view.FindForm())
             {
-                EIPConfigGridEntry rpi = Rows(view)[1];
+                EIPConfigGridEntry rpi = Forms.Rows<EIPConfigGridEntry>(view)[1];
                 EIPConfigControlViewModel control = gateway.Control<EIPConfigControlViewModel>("TAG_EIPEOConfig");
 
-                Edit(rpi, "1001");
+                Forms.Edit(rpi, 2, "1001");
                 Assert.False(rpi.ViewModelElement.Valid);
                 Assert.Equal("The RPI must be from 20 to 1000 ms.", rpi.Cells[1].ToolTipText);
                 Assert.False(control.Valid);
                 Assert.Null(gateway.Dtm.LastSet("SetValue::TAG_EIPEOConfig"));
 
-                Edit(rpi, "200");
+                Forms.Edit(rpi, 2, "200");
                 Assert.EndsWith("<EIPConfig><Par Id=\"G_RPI\" Value=\"200\" Modified=\"1\" /></EIPConfig>", (string)gateway.Dtm.LastSet("SetValue::TAG_EIPEOConfig"));
                 Assert.Contains("ItemKeyConfigDataSingle::TAG_EIPEOConfig::G_RPI", gateway.Dtm.Gets);
                 Assert.True(control.Valid);
@@ -91,21 +91,6 @@ namespace Mx80HARTGatewayGUI.Tests
             Forms.Show(view);
             view.AttachViewModelElement(gateway.View<EipReadOnlyViewModel>("10"));
             return view;
-        }
-
-        private static EIPConfigGridEntry[] Rows(Control view)
-        {
-            return Forms.All(view).OfType<EIPConfigGrid>().Single().Rows.Cast<EIPConfigGridEntry>().ToArray();
-        }
-
-        /// <summary>
-        /// Types the value into the value cell of the row and ends the edit.
-        /// </summary>
-        private static void Edit(EIPConfigGridEntry row, string value)
-        {
-            row.ParentTreeGrid.CurrentCell = row.Cells[2];
-            row.Cells[2].Value = value;
-            Forms.Raise(row.ParentTreeGrid, "OnCellEndEdit", new DataGridViewCellEventArgs(2, row.Index));
         }
     }
 }

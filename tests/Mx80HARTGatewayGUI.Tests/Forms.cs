@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
+using Mx80HARTGatewayGUI.Views;
 
 namespace Mx80HARTGatewayGUI.Tests
 {
@@ -53,6 +54,24 @@ namespace Mx80HARTGatewayGUI.Tests
         {
             grid.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(grid, new object[] { e });
+        }
+
+        /// <summary>
+        /// The rows of the one grid in the control.
+        /// </summary>
+        public static T[] Rows<T>(Control parent) where T : DataGridViewRow
+        {
+            return All(parent).OfType<DataGridView>().Single().Rows.Cast<T>().ToArray();
+        }
+
+        /// <summary>
+        /// Types the value into a cell of the row and ends the edit.
+        /// </summary>
+        public static void Edit(TreeGridNode row, int column, string value)
+        {
+            row.ParentTreeGrid.CurrentCell = row.Cells[column];
+            row.Cells[column].Value = value;
+            Raise(row.ParentTreeGrid, "OnCellEndEdit", new DataGridViewCellEventArgs(column, row.Index));
         }
 
         private static string Tag(Control control)

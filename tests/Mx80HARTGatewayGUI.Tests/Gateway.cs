@@ -28,6 +28,7 @@ namespace Mx80HARTGatewayGUI.Tests
             Mx80HARTDtmViewModelMapper mapper = new Mx80HARTDtmViewModelMapper(ViewModel, textResources);
             Controller = new Mx80HARTDtmController(dtm, ViewModel, mapper, textResources, "42");
             Controller.InitializeLayoutFromDtm();
+            Controller.UpdateDtmInfo();
             ViewModel.AutoSetStatusAreaState = true;
         }
 

@@ -18,7 +18,7 @@ namespace Mx80HARTGatewayGUI.Tests
             ParametersControl view = Show(gateway);
             using (view.FindForm())
             {
-                ParamConfigGridEntry[] rows = Rows(view);
+                ParamConfigGridEntry[] rows = Forms.Rows<ParamConfigGridEntry>(view);
 
                 Assert.Equal(new[] { "G_Channels", "G_CH0_Enable", "G_CH0", "G_CH0_FallBackMode", "G_NoOfPreambles" }, rows.Select(r => r.ViewModelElement.Tag));
                 Assert.Same(rows[0], rows[2].ParentNode);
@@ -39,9 +39,9 @@ namespace Mx80HARTGatewayGUI.Tests
             ParametersControl view = Show(gateway);
             using (view.FindForm())
             {
-                ParamConfigGridEntry preambles = Rows(view)[4];
+                ParamConfigGridEntry preambles = Forms.Rows<ParamConfigGridEntry>(view)[4];
 
-                Edit(preambles, "7");
+                Forms.Edit(preambles, 2, "7");
 
                 Assert.EndsWith("<ParamConfig><Par Id=\"G_NoOfPreambles\" UserDefLbl=\"\" ConfigValue=\"7\" /></ParamConfig>",
                     (string)gateway.Dtm.LastSet("SetValue::TAG_ParamConfig"));
@@ -80,15 +80,15 @@ namespace Mx80HARTGatewayGUI.Tests
             ParametersControl view = Show(gateway);
             using (view.FindForm())
             {
-                ParamConfigGridEntry preambles = Rows(view)[4];
+                ParamConfigGridEntry preambles = Forms.Rows<ParamConfigGridEntry>(view)[4];
                 ParamConfigControlViewModel control = gateway.Control<ParamConfigControlViewModel>("TAG_ParamConfig");
 
-                Edit(preambles, "21");
+                Forms.Edit(preambles, 2, "21");
                 Assert.False(preambles.ViewModelElement.Valid);
                 Assert.False(control.Valid);
                 Assert.Null(gateway.Dtm.LastSet("SetValue::TAG_ParamConfig"));
 
-                Edit(preambles, "6");
+                Forms.Edit(preambles, 2, "6");
                 Assert.Contains("ConfigValue=\"6\"", (string)gateway.Dtm.LastSet("SetValue::TAG_ParamConfig"));
                 Assert.True(preambles.ViewModelElement.Valid);
                 Assert.True(control.Valid);
@@ -107,7 +107,7 @@ namespace Mx80HARTGatewayGUI.Tests
             {
                 string clicked = null;
                 gateway.ViewModel.ActionControlClicked += (s, e) => clicked = e.Tag;
-                ParamConfigGridEntry enable = Rows(view)[1];
+                ParamConfigGridEntry enable = Forms.Rows<ParamConfigGridEntry>(view)[1];
                 gateway.Control<ParamConfigControlViewModel>("TAG_ParamConfig").ErrorCounter = 1;
 
                 Forms.Find<FdtButtonControl>(view, "TAG_BtnRestoreParamConfig").PerformClick();
@@ -127,21 +127,6 @@ namespace Mx80HARTGatewayGUI.Tests
             Forms.Show(view);
             view.AttachViewModelElement(gateway.View<ParametersControlViewModel>("8"));
             return view;
-        }
-
-        private static ParamConfigGridEntry[] Rows(Control view)
-        {
-            return Forms.All(view).OfType<ParamConfigGrid>().Single().Rows.Cast<ParamConfigGridEntry>().ToArray();
-        }
-
-        /// <summary>
-        /// Types the value into the value cell of the row and ends the edit.
-        /// </summary>
-        private static void Edit(ParamConfigGridEntry row, string value)
-        {
-            row.ParentTreeGrid.CurrentCell = row.Cells[2];
-            row.Cells[2].Value = value;
-            Forms.Raise(row.ParentTreeGrid, "OnCellEndEdit", new DataGridViewCellEventArgs(2, row.Index));
         }
 
         private static string ReadBack(string value, string modified)

@@ -17,7 +17,7 @@ namespace Mx80HARTGatewayGUI.Tests
             SecurityView view = Show(gateway);
             using (view.FindForm())
             {
-                SecurityGridEntry[] rows = Rows(view);
+                SecurityGridEntry[] rows = Forms.Rows<SecurityGridEntry>(view);
 
                 Assert.Equal(new object[] { "1", "192.168.1.10", "Yes", "255.255.255.0" }, Cells(rows[0]));
                 Assert.Equal(new object[] { "2", "...", "No", "..." }, Cells(rows[1]));
@@ -40,15 +40,15 @@ namespace Mx80HARTGatewayGUI.Tests
             SecurityView view = Show(gateway);
             using (view.FindForm())
             {
-                SecurityGridEntry row = Rows(view)[0];
+                SecurityGridEntry row = Forms.Rows<SecurityGridEntry>(view)[0];
                 SecurityControlViewModel control = gateway.Control<SecurityControlViewModel>("TAG_SecurityGrid");
 
-                Edit(row, 2, "127.0.0.1");
+                Forms.Edit(row, 2, "127.0.0.1");
                 Assert.False(row.ViewModelElement.Valid);
                 Assert.False(control.Valid);
                 Assert.Null(gateway.Dtm.LastSet("SetValue::TAG_SecurityGrid"));
 
-                Edit(row, 2, "192.168.1.20");
+                Forms.Edit(row, 2, "192.168.1.20");
                 Assert.EndsWith("<SecurityGrid><Par Id=\"P_SecurityItem_1\" IpAddr=\"192.168.1.20\" SubnetMask=\"255.255.255.0\" SubnetEnabled=\"1\" /></SecurityGrid>",
                     (string)gateway.Dtm.LastSet("SetValue::TAG_SecurityGrid"));
                 Assert.Contains("ItemKeyConfigDataSingle::TAG_SecurityGrid::P_SecurityItem_1", gateway.Dtm.Gets);
@@ -76,7 +76,7 @@ namespace Mx80HARTGatewayGUI.Tests
             SecurityView view = Show(gateway);
             using (view.FindForm())
             {
-                SecurityGridEntry[] rows = Rows(view);
+                SecurityGridEntry[] rows = Forms.Rows<SecurityGridEntry>(view);
                 SecurityGrid grid = (SecurityGrid)rows[0].ParentTreeGrid;
                 grid.CurrentCell = rows[0].Cells[2];
                 rows[0].Cells[2].Selected = true;
@@ -98,21 +98,6 @@ namespace Mx80HARTGatewayGUI.Tests
             Forms.Show(view);
             view.AttachViewModelElement(gateway.View<SecurityViewModel>("9"));
             return view;
-        }
-
-        private static SecurityGridEntry[] Rows(Control view)
-        {
-            return Forms.All(view).OfType<SecurityGrid>().Single().Rows.Cast<SecurityGridEntry>().ToArray();
-        }
-
-        /// <summary>
-        /// Types the value into a cell of the row and ends the edit.
-        /// </summary>
-        private static void Edit(SecurityGridEntry row, int column, string value)
-        {
-            row.ParentTreeGrid.CurrentCell = row.Cells[column];
-            row.Cells[column].Value = value;
-            Forms.Raise(row.ParentTreeGrid, "OnCellEndEdit", new DataGridViewCellEventArgs(column, row.Index));
         }
 
         private static object[] Cells(SecurityGridEntry row)

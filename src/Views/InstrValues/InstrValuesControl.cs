@@ -22,7 +22,6 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
         private static readonly unitTypeManager UnitTypes = new unitTypeManager(
             Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "UnitTypes.txt"));
 
-        private IContainer components = null;
         private InstrValuesGrid instrValuesGrid;
 
         #endregion
@@ -58,15 +57,6 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
             this.Size = new System.Drawing.Size(788, 168);
             ((ISupportInitialize)(this.instrValuesGrid)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         /// <summary>

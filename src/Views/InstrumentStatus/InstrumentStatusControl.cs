@@ -21,7 +21,6 @@ namespace Mx80HARTGatewayGUI.Views.InstrumentStatus
         private static readonly ExtDeviceTypeManager DeviceTypes = new ExtDeviceTypeManager(
             Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "ExtDeviceTypes.txt"));
 
-        private IContainer components = null;
         private InstrStatusGrid instrStatusGrid;
 
         #endregion
@@ -62,15 +61,6 @@ namespace Mx80HARTGatewayGUI.Views.InstrumentStatus
             this.Size = new System.Drawing.Size(788, 192);
             ((ISupportInitialize)(this.instrStatusGrid)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         /// <summary>
