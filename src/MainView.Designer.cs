@@ -679,13 +679,12 @@ namespace Mx80HARTGatewayGUI
             {
                 NavigationElementViewModel rootElement = ViewModel.Navigation.RootElements[0];
                 rootElement.ApplicationViewId = "1"; // Refer 1st View key in Dtm LayoutDescription. here it indicates General Information.
+                ViewModel.Navigation.NavigationElementActivated += 
+                    new EventHandler<NavigationElementActivatedEventArgs>(Navigation_NavigationElementActivated);
                 if (rootElement != null)
                 {
                     rootElement.Activate();
                 }
-
-                ViewModel.Navigation.NavigationElementActivated += 
-                    new EventHandler<NavigationElementActivatedEventArgs>(Navigation_NavigationElementActivated);
             }
         }
 
@@ -744,7 +743,7 @@ namespace Mx80HARTGatewayGUI
         private void HandleActionAreaStandardButtonActivated(object sender, StandardButtonActivatedEventArgs e)
         {
             ICetDtmCore dtmcore = this.Dtm as ICetDtmCore;
-            ICetFrame cetFrame = dtmcore.GetCetFrame();
+            ICetFrame cetFrame = dtmcore != null ? dtmcore.GetCetFrame() : null;
             SchneiderPrivateControlInterface.Interop.ICetControlFrameModification modificationInterface = cetFrame as SchneiderPrivateControlInterface.Interop.ICetControlFrameModification;
     
             Mx80HARTDtmController dtmController = _dtmController;

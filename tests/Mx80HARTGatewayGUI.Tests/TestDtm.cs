@@ -19,14 +19,23 @@ namespace Mx80HARTGatewayGUI.Tests
         public object RegisteredControl;
 
         /// <summary>
-        /// A DTM with the layout and data set of the Data folder, in culture 1033.
+        /// A DTM with the layout and data set of the Data folder, in culture 1033, with the button labels.
         /// </summary>
         public static TestDtm WithData()
         {
-            TestDtm dtm = new TestDtm();
+            return WithData<TestDtm>();
+        }
+
+        public static T WithData<T>() where T : TestDtm, new()
+        {
+            T dtm = new T();
             dtm.Items["LayoutDescription"] = File.ReadAllText(Path.Combine("Data", "LayoutDescription.xml"));
             dtm.Items["CompleteDataSet"] = File.ReadAllText(Path.Combine("Data", "CompleteDataSet.xml"));
             dtm.Items["CurrentUICulture"] = "1033";
+            foreach (string label in new[] { "OK", "Cancel", "Apply" })
+            {
+                dtm.Texts["BUTTON_LABEL_" + label.ToUpperInvariant()] = label;
+            }
             return dtm;
         }
 
