@@ -253,26 +253,19 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
         public string DeviceName
         {
             get { return _deviceName; }
-            set { SetProperty(ref _deviceName, value, PropertyNames.DeviceName); }
+            set { SetProperty(ref _deviceName, value, "DeviceName"); }
         }
 
         public string DeviceType
         {
             get { return _deviceType; }
-            set { SetProperty(ref _deviceType, value, PropertyNames.DeviceType); }
+            set { SetProperty(ref _deviceType, value, "DeviceType"); }
         }
 
         public string DtmSpecificLine
         {
             get { return _dtmSpecificLine; }
-            set { SetProperty(ref _dtmSpecificLine, value, PropertyNames.DtmSpecificLine); }
-        }
-
-        public static class PropertyNames
-        {
-            public const string DeviceName = "DeviceName";
-            public const string DeviceType = "DeviceType";
-            public const string DtmSpecificLine = "DtmSpecificLine";
+            set { SetProperty(ref _dtmSpecificLine, value, "DtmSpecificLine"); }
         }
     }
 

@@ -114,8 +114,6 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
     public enum ConnectionState
     {
         NotConnected,
-        Connected,
-        DeviceConnected,
         GoingOnline,
         Online,
         GoingOffline,
@@ -222,8 +220,6 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
 
     public interface IValidator
     {
-        string ErrorMessage { get; }
-
         bool IsValid(string parameterValue);
     }
 
@@ -239,11 +235,6 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
         {
             _min = min;
             _max = max;
-        }
-
-        public string ErrorMessage
-        {
-            get { return string.Format(CultureInfo.CurrentCulture, "The value must be a whole number from {0} to {1}.", _min, _max); }
         }
 
         public bool IsValid(string parameterValue)
@@ -266,11 +257,6 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
         {
             _min = min;
             _max = max;
-        }
-
-        public string ErrorMessage
-        {
-            get { return string.Format(CultureInfo.CurrentCulture, "The value must be a number from {0} to {1}.", _min, _max); }
         }
 
         public bool IsValid(string parameterValue)

@@ -13,18 +13,15 @@ namespace MmSoftware.DtmManager.DtmUi.WinFormsControls
     public class ApplicationView : UserControl
     {
         /// <summary>
-        /// The view model the view shows.
-        /// </summary>
-        internal ApplicationViewBaseViewModel ApplicationViewModel { get; private set; }
-
-        /// <summary>
         /// The user interface manager that created the view.
         /// </summary>
         internal UiManager UiManager { get; set; }
 
+        /// <summary>
+        /// Prepares the view to show the view model: it scrolls when its controls do not fit.
+        /// </summary>
         public void AttachViewModelElement(ApplicationViewBaseViewModel viewModelElement)
         {
-            ApplicationViewModel = viewModelElement;
             AutoScroll = true;
         }
     }

@@ -97,14 +97,6 @@ namespace MmSoftware.DtmManager.DtmUi.WinFormsControls
             set { _deviceName.ForeColor = _deviceType.ForeColor = _dtmSpecificLine.ForeColor = value; }
         }
 
-        /// <summary>
-        /// The texts shown: device name, device type and specific line.
-        /// </summary>
-        public string[] Texts
-        {
-            get { return new[] { _deviceName.Text, _deviceType.Text, _dtmSpecificLine.Text }; }
-        }
-
         protected override void ShowViewModel()
         {
             _deviceName.Text = ViewModel.DeviceName;

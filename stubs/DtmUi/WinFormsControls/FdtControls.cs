@@ -133,11 +133,6 @@ namespace MmSoftware.DtmManager.DtmUi.WinFormsControls
             }
         }
 
-        protected Control Editor
-        {
-            get { return _editor; }
-        }
-
         /// <summary>
         /// Whether the user may change the value.
         /// </summary>
