@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Linq;
 using System.Xml;
 using MmSoftware.DtmManager.DtmUi.Resources;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
@@ -80,10 +79,11 @@ namespace Mx80HARTGatewayGUI.Views
                 e.Handled = true;
                 List<SecurityGridEntryViewModel> configGridRows = new List<SecurityGridEntryViewModel>();
                 // The grid selects cells, so the rows are those of the selected cells.
-                foreach (var configRow in securityGrid.SelectedCells.Cast<DataGridViewCell>().Select(cell => cell.OwningRow).Distinct())
+                foreach (DataGridViewCell selectedCell in securityGrid.SelectedCells)
                 {
-                    SecurityGridEntry configRowEntry = configRow as SecurityGridEntry;
-                    if (configRowEntry != null)
+                    SecurityGridEntry configRowEntry = selectedCell.OwningRow as SecurityGridEntry;
+                    // A row with several selected cells is taken once.
+                    if ((configRowEntry != null) && !configGridRows.Contains(configRowEntry.ViewModelElement))
                     {
                         configGridRows.Add(configRowEntry.ViewModelElement);
                         // Validating with empty address and mask and false clears the row's
@@ -315,9 +315,7 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                     else
                     {
-                        // Here rootNode is an entry, not a TreeGridView, so this cast throws
-                        // InvalidCastException for any nested ParamGroup.
-                        securityNode = new SecurityGridEntry((TreeGridView)rootNode).AddTo((TreeGridNode)(rootNode as SecurityGridEntry));
+                        securityNode = new SecurityGridEntry(securityGrid).AddTo((TreeGridNode)(rootNode as SecurityGridEntry));
                     }
                     securityNode.AttachViewModelElement(viewModel);
                     // Added before recursing, so parents come before their children in the list.

@@ -34,6 +34,27 @@ namespace Mx80HARTGatewayGUI.Tests
         }
 
         [Fact]
+        public void NestedGroupIsShownUnderItsParentAndSendsItsOwnId()
+        {
+            TestDtm dtm = TestDtm.WithData();
+            dtm.Items["CompleteDataSet"] = ((string)dtm.Items["CompleteDataSet"]).Replace("Modified=&quot;0&quot;/&gt;&lt;ParamGroup",
+                "Modified=&quot;0&quot;&gt;&lt;ParamGroup UniqueID=&quot;P_SecurityItem_3&quot; Index=&quot;3&quot; IpAddr=&quot;...&quot; SubnetMask=&quot;...&quot; "
+                + "SubnetEnabled=&quot;0&quot; Modified=&quot;0&quot;/&gt;&lt;/ParamGroup&gt;&lt;ParamGroup");
+            Gateway gateway = new Gateway(dtm);
+            SecurityView view = Show(gateway);
+            using (view.FindForm())
+            {
+                SecurityGridEntry[] rows = Forms.Rows<SecurityGridEntry>(view);
+                Assert.Equal(new object[] { "1", "3", "2" }, rows.Select(row => row.Cells[0].Value));
+                Assert.Same(rows[0], rows[1].ParentNode);
+
+                Forms.Edit(rows[1], 2, "10.0.0.7");
+
+                Assert.Contains("<Par Id=\"P_SecurityItem_3\" IpAddr=\"10.0.0.7\"", (string)gateway.Dtm.LastSet("SetValue::TAG_SecurityGrid"));
+            }
+        }
+
+        [Fact]
         public void EditsAreValidatedSentAndCorrected()
         {
             Gateway gateway = new Gateway();
