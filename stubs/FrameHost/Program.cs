@@ -44,7 +44,8 @@ namespace FrameHost
                 };
 
                 ((IFdtActiveX)view).Init(InvokeId, dtm);
-                new Thread(() => ReadUpdates(frame, dtm)) { IsBackground = true }.Start();
+                // Lines are read once the window has a handle to invoke on.
+                frame.Shown += (sender, e) => new Thread(() => ReadUpdates(frame, dtm)) { IsBackground = true }.Start();
                 Application.Run(frame);
             }
         }
