@@ -50,37 +50,6 @@ namespace Mx80HARTGatewayGUI.Tests
             }
         }
 
-        [Fact]
-        public void StandardButtonsAndHelpAreRaisedThroughTheViewModel()
-        {
-            Gateway gateway = new Gateway();
-            ActionArea actionArea = new ActionArea();
-            using (Forms.Show(actionArea))
-            {
-                gateway.ViewModel.ActionArea.ShowHelpButton = true;
-                gateway.ViewModel.ActionArea.SetStandardButtons(new[]
-                {
-                    new ActionAreaStandardButtonViewModel { Text = "OK", ButtonId = StandardActionButtonId.Ok },
-                    new ActionAreaStandardButtonViewModel { Text = "Apply", ButtonId = StandardActionButtonId.Apply, Enabled = false }
-                });
-                actionArea.AttachViewModelElement(gateway.ViewModel.ActionArea);
-                StandardActionButtonId? activated = null;
-                gateway.ViewModel.ActionArea.StandardButtonActivated += (s, e) => activated = e.Id;
-                string help = null;
-                gateway.ViewModel.HelpProvider.HelpRequest += (s, e) => help = e.HelpContextId;
-                gateway.ViewModel.ApplicationArea.CurrentViewId = "12";
-                Button apply = actionArea.Buttons.Single(b => b.Text == "Apply");
-                Assert.False(apply.Enabled);
-
-                gateway.ViewModel.ActionArea.StandardButtons.Last().Enabled = true;
-                apply.PerformClick();
-                actionArea.Buttons.Single(b => b.Text == "Help").PerformClick();
-
-                Assert.Equal(StandardActionButtonId.Apply, activated);
-                Assert.Equal("1012", help);
-            }
-        }
-
         /// <summary>
         /// The generic views and the standard controls, as MainView registers them.
         /// </summary>

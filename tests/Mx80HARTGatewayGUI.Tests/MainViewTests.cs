@@ -178,6 +178,21 @@ namespace Mx80HARTGatewayGUI.Tests
         }
 
         [Fact]
+        public void HelpButtonAsksTheDtmForTheHostAndTheCulture()
+        {
+            TestDtm dtm = TestDtm.WithData();
+            MainView view = Start(dtm);
+            using (view.FindForm())
+            {
+                dtm.Gets.Clear();
+
+                Button(view, "Help").PerformClick();
+
+                Assert.Equal(new[] { "IsRunningInsideUnity", "CurrentUICulture" }, dtm.Gets);
+            }
+        }
+
+        [Fact]
         public void ReleaseCancelsUnappliedChangesAndUnregisters()
         {
             TestDtm dtm = TestDtm.WithData();

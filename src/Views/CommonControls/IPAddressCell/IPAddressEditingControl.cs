@@ -23,11 +23,10 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.IPAddressCell
             SuspendLayout();
             for (int field = 0; field < _fields.Length; field++)
             {
-                int index = field;
                 TextBox box = new TextBox { MaxLength = 3, BorderStyle = BorderStyle.None, TextAlign = HorizontalAlignment.Center };
                 box.KeyPress += HandleKeyPress;
-                box.TextChanged += delegate { NotifyValueChanged(); };
-                box.Leave += delegate { ClampField(index); };
+                box.TextChanged += HandleTextChanged;
+                box.Leave += HandleLeave;
                 _fields[field] = box;
             }
             Controls.AddRange(_fields);
@@ -39,7 +38,7 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.IPAddressCell
         /// </summary>
         public override string Text
         {
-            get { return string.Join(".", Array.ConvertAll(_fields, box => box.Text)); }
+            get { return string.Format("{0}.{1}.{2}.{3}", _fields[0].Text, _fields[1].Text, _fields[2].Text, _fields[3].Text); }
             set
             {
                 string[] parts = (value ?? string.Empty).Split('.');
@@ -94,6 +93,11 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.IPAddressCell
             }
         }
 
+        private void HandleLeave(object sender, EventArgs e)
+        {
+            ClampField(Array.IndexOf(_fields, sender));
+        }
+
         /// <summary>
         /// Brings a field that is not empty into its range.
         /// </summary>
@@ -106,7 +110,7 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.IPAddressCell
             }
         }
 
-        private void NotifyValueChanged()
+        private void HandleTextChanged(object sender, EventArgs e)
         {
             EditingControlValueChanged = true;
             if (EditingControlDataGridView != null)
