@@ -1,5 +1,5 @@
 // Stand-in for the device-side DTM: serves the items of a data folder, prints every call it gets
-// and answers the read-back of a value with the value last set.
+// and answers the read-back of a value with the value last set, enabled, a rack in its read form.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +20,7 @@ namespace FrameHost
         private const string SetValueKey = "SetValue::";
         private const string ConfigDataSingleKey = "ItemKeyConfigDataSingle::";
         private const string OnApplyDataSetKey = "OnApplyDataSet";
+        private const string RackIdElement = "<RackId>";
 
         private readonly string _folder;
         private readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
@@ -58,7 +59,7 @@ namespace FrameHost
         /// <summary>
         /// A read-back "ItemKeyConfigDataSingle::&lt;tag&gt;..." of a tag that was set answers its new
         /// value, marked modified; "OnApplyDataSet" answers the values set since the last apply, no
-        /// longer modified.
+        /// longer modified. Each answered control is enabled, as the control it was set from.
         /// </summary>
         public object GetItem(string itemKey)
         {
@@ -116,12 +117,31 @@ namespace FrameHost
         }
 
         /// <summary>
-        /// A ViewData document with the values last set of the tags.
+        /// A ViewData document with the values last set of the tags, enabled.
         /// </summary>
         private string ViewData(IEnumerable<string> tags, bool modified)
         {
             return new XElement("ViewData", tags.Select(tag => new XElement("ControlData", new XAttribute("tag", tag),
-                new XAttribute("value", _values[tag]), new XAttribute("modified", modified)))).ToString();
+                new XAttribute("enabled", true), new XAttribute("value", ReadForm(_values[tag], modified)),
+                new XAttribute("modified", modified)))).ToString();
+        }
+
+        /// <summary>
+        /// A rack set in its written form, &lt;RackId&gt;&lt;Par RackValue="…" CraValue="…" …/&gt;&lt;/RackId&gt;,
+        /// in the form the data set holds it: &lt;Par RackId="…" CRA_Number="…" Modified="1|0"/&gt;.
+        /// Every other value as it was set.
+        /// </summary>
+        private static string ReadForm(string value, bool modified)
+        {
+            int start = value.IndexOf(RackIdElement, StringComparison.Ordinal);
+            if (start < 0)
+            {
+                return value;
+            }
+            XElement par = XElement.Parse(value.Substring(start)).Element("Par");
+            return new XElement("Par", new XAttribute("RackId", (string)par.Attribute("RackValue")),
+                new XAttribute("CRA_Number", (string)par.Attribute("CraValue")),
+                new XAttribute("Modified", modified ? "1" : "0")).ToString();
         }
 
         /// <summary>
