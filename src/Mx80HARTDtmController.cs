@@ -307,40 +307,41 @@ namespace Mx80HARTGatewayGUI
          // instrument status item.
          if (args.Reason == UpdateReasonUpdateViewData)
          {
-            // Equals is called on Details directly, so a null Details throws here.
-            if (args.Details.Equals(ITEM_KEY_UPLOAD_ADDRESS_TABLE))
+            // Equals is called on the key, so null Details, when the DTM had no data for the
+            // item, match no key and fall through to the null check at the end.
+            if (ITEM_KEY_UPLOAD_ADDRESS_TABLE.Equals(args.Details))
             {
                UpdateViewData( this.GetItemFromDtm<string>( ITEM_KEY_UPLOAD_ADDRESS_TABLE ) );
             }
-            else if (args.Details.Equals(ITEM_KEY_UPDATE_SECURITY_GRID))
+            else if (ITEM_KEY_UPDATE_SECURITY_GRID.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>(ITEM_KEY_UPDATE_SECURITY_GRID));
             }
-            else if (args.Details.Equals(ITEMKEY_DISCRETE_OWNER_DATA))
+            else if (ITEMKEY_DISCRETE_OWNER_DATA.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>(ITEMKEY_DISCRETE_OWNER_DATA));
             }
-            else if (args.Details.Equals(ITEMKEY_POLLINGINSTRUMENTSTATUS))
+            else if (ITEMKEY_POLLINGINSTRUMENTSTATUS.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>(ITEMKEY_INSTRUMENTSTATUS));
             }
-            else if (args.Details.Equals(ITEMKEY_MUX_STATUS))
+            else if (ITEMKEY_MUX_STATUS.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>(ITEMKEY_MUX_STATUS));
             }
-            else if (args.Details.Equals(ITEM_KEY_HOSTCOMMSTATUS))
+            else if (ITEM_KEY_HOSTCOMMSTATUS.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>(ITEM_KEY_HOSTCOMMSTATUS));
             }
-            else if (args.Details.Equals( ITEMKEY_DEVICE_NAME ))
+            else if (ITEMKEY_DEVICE_NAME.Equals(args.Details))
             {
                UpdateViewData(this.GetItemFromDtm<string>( ITEMKEY_DEVICE_NAME ));
             }
-            else if (args.Details.Equals(ITEM_KEY_DATA_SET ))
+            else if (ITEM_KEY_DATA_SET.Equals(args.Details))
             {
                UpdateViewData( this.GetItemFromDtm<string>( ITEM_KEY_DATA_SET ) );
             }
-            else if (args.Details.Equals(ItemKeyLayoutDesc))
+            else if (ItemKeyLayoutDesc.Equals(args.Details))
             {
                GetLayoutFromDtm();
             }

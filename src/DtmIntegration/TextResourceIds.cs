@@ -16,6 +16,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration
         public const int GoingOfflineText = 5;
         public const int OfflineText = 6;
         public const int InstanceStateValidModified = 7;
+        public const int InstanceStateInvalidModified = 9;
         public const int DataSourceLocalText = 8;
         public const int DataSourceDeviceText = 10;
         public const int DataSourceLocalPublicText = 11;
@@ -24,6 +25,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration
         public const int UserRoleObserver = 22;
         public const int UserRoleOEMService = 23;
         public const int UserRoleOperator = 24;
+        public const int UserRolePlanningEngineer = 25;
         public const int ParameterStateWritingText = 28;
         public const int ParameterStateErrorText = 35;
         public const int ParameterStateReadingText = 38;

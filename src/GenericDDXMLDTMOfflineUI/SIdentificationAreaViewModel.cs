@@ -23,8 +23,7 @@ namespace GenericDDXMLDTMOfflineUI
 
             set
             {
-                // The change is raised under DtmSpecificLine, not DeviceImage.
-                this.SetProperty(ref deviceImage, value, "DtmSpecificLine");
+                this.SetProperty(ref deviceImage, value, PropertyNames.DeviceImage);
             }
         }
 

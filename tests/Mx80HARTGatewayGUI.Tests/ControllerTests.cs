@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 using Mx80HARTGatewayGUI.DtmIntegration;
 using Mx80HARTGatewayGUI.Exceptions;
@@ -108,6 +110,22 @@ namespace Mx80HARTGatewayGUI.Tests
             Assert.False(tabText.Valid);
             tabText.ApplyValueFromString("1.5");
             Assert.Equal("1.5", gateway.Dtm.LastSet("SetValue::TXT_A"));
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                gateway.Controller.UpdateViewData(
+                    "<ViewData><ControlData tag=\"TXT_A\"><Validator type=\"numericRange_double\" min=\"0.5\" max=\"1.5\"/></ControlData></ViewData>");
+                tabText.ApplyValueFromString("10");
+                Assert.False(tabText.Valid);
+                tabText.ApplyValueFromString("1,2");
+                Assert.Equal("1,2", gateway.Dtm.LastSet("SetValue::TXT_A"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -131,6 +149,11 @@ namespace Mx80HARTGatewayGUI.Tests
 
             Assert.Equal(ConnectionState.GoingOffline, status.ConnectionState);
             Assert.Equal("Going offline", status.ConnectionStateText);
+
+            gateway.Controller.UpdateUi(new UpdateUiArgs(1, "<DTMInfo dataSetState=\"InvalidModified\"/>"));
+
+            Assert.Equal(InstanceDataSetState.InvalidModified, status.InstanceDataSetState);
+            Assert.Equal("Data set modified, invalid", status.InstanceDataSetStateText);
         }
 
         [Fact]

@@ -129,6 +129,11 @@ namespace Mx80HARTGatewayGUI.Tests
                 Assert.Equal("ButtonClick::TAG_ResetCounters", dtm.Sets.Last().Key);
                 Assert.Equal("HostCommunicationStatus", dtm.Gets.Last());
                 Assert.Equal("0", Forms.Find<FdtTextControl>(view, "TAG_NoOfCmds").EditText);
+
+                dtm.Items.Remove("HostCommunicationStatus");
+                Forms.Find<FdtButtonControl>(view, "TAG_ResetCounters").PerformClick();
+                Assert.Equal(2, dtm.Sets.Count(s => s.Key == "ButtonClick::TAG_ResetCounters"));
+                Assert.Equal("0", Forms.Find<FdtTextControl>(view, "TAG_NoOfCmds").EditText);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 
@@ -119,10 +120,9 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.Mapping
             }
             else if (validatorInfo.Type == "numericRange_double")
             {
-                // Parsed with the current culture, so "1.5" and "1,5" can read differently
-                // depending on the machine.
-                double min = Convert.ToDouble(validatorInfo.Min);
-                double max = Convert.ToDouble(validatorInfo.Max);
+                // The layout writes the bounds with a decimal point, whatever the machine's culture.
+                double min = Convert.ToDouble(validatorInfo.Min, CultureInfo.InvariantCulture);
+                double max = Convert.ToDouble(validatorInfo.Max, CultureInfo.InvariantCulture);
                 validator = new ValidatorNumericRangeDouble(min, max);
             }
 

@@ -245,8 +245,8 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.Mapping
 						ViewModel.StatusArea.InstanceDataSetStateText = TextResources.TranslateText(TextResourceIds.InstanceStateValidModified);
 						break;
 					case Constants.DataSetState.InvalidModified:
-						ViewModel.StatusArea.InstanceDataSetState     = InstanceDataSetState.ValidModified;
-						ViewModel.StatusArea.InstanceDataSetStateText = TextResources.TranslateText(TextResourceIds.InstanceStateValidModified);
+						ViewModel.StatusArea.InstanceDataSetState     = InstanceDataSetState.InvalidModified;
+						ViewModel.StatusArea.InstanceDataSetStateText = TextResources.TranslateText(TextResourceIds.InstanceStateInvalidModified);
 						break;
 					case Constants.DataSetState.Default:
 						// intentional fall through
@@ -284,7 +284,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.Mapping
 								ViewModel.StatusArea.UserInfo = TextResources.TranslateText(TextResourceIds.UserRoleOperator);
 								break;
 							case Constants.UserRole.PlanningEngineer:
-								ViewModel.StatusArea.UserInfo = TextResources.TranslateText(TextResourceIds.UserRoleAdministrator);
+								ViewModel.StatusArea.UserInfo = TextResources.TranslateText(TextResourceIds.UserRolePlanningEngineer);
 								break;
 						}
 					}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Schema;
@@ -50,14 +51,16 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.XmlEntities
          string isNil = reader.GetAttribute("nil");
          if (isNil == "true")
          {
-            // Value is not touched here, so it keeps its default or any earlier value.
+            // Value is not touched here, so it keeps its default or any earlier value. The
+            // element is still read past, as the serializer expects.
             HasValue = false;
+            reader.Skip();
             return;
          }
 
-         // Converts using the current culture. For example, with TBaseType int, "42" gives 42. A
-         // string that cannot be converted throws, and HasValue is left unchanged.
-         Value = (TBaseType)Convert.ChangeType(reader.Value, typeof(TBaseType));
+         // Reads the element's text and moves past the element. For example, with TBaseType int,
+         // "42" gives 42. A string that cannot be converted throws, and HasValue is left unchanged.
+         Value = (TBaseType)Convert.ChangeType(reader.ReadElementContentAsString(), typeof(TBaseType), CultureInfo.InvariantCulture);
          HasValue = true;
       }
 

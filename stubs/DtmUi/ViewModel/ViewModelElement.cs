@@ -125,7 +125,8 @@ namespace MmSoftware.DtmManager.DtmUi.ViewModel
     {
         None,
         Default,
-        ValidModified
+        ValidModified,
+        InvalidModified
     }
 
     public enum DataSource
