@@ -147,30 +147,28 @@ namespace Mx80HARTGatewayGUI.Views
                             // entries times elements, and a repeated Tag receives the same values.
                             foreach (var entry in _childViewModels)
                             {
-                                // A missing Id, Val, Modified or ReadOnly attribute makes the
-                                // indexer return null and the .Value access throw; the catch skips
-                                // the rest of that entry, so attributes later in the order stay
-                                // unapplied.
+                                // A missing Id matches no entry, and a missing Val, Modified or
+                                // ReadOnly attribute leaves that property as it is.
                                 try
                                 {
-                                    if (entry.Tag == node.Attributes["Id"].Value)
+                                    if (entry.Tag == node.Attributes["Id"]?.Value)
                                     {
                                         string value;
                                         if (node.Attributes != null)
                                         {
-                                            value = node.Attributes["Val"].Value;
+                                            value = node.Attributes["Val"]?.Value;
                                             if (value != null) entry.ParamValue = value;
 
-                                            value = node.Attributes["Modified"].Value;
+                                            value = node.Attributes["Modified"]?.Value;
                                             // Only the exact text "1" counts as true; any other
                                             // value, including "true", gives false.
                                             if (value != null) entry.Modified = value == "1";
 
-                                            value = node.Attributes["ReadOnly"].Value;
-                                            if (value != null) entry.IsReadOnly = node.Attributes["ReadOnly"].Value.Equals("1");
+                                            value = node.Attributes["ReadOnly"]?.Value;
+                                            if (value != null) entry.IsReadOnly = value.Equals("1");
 
-                                            // Valid is set only once all three attributes have
-                                            // been read without throwing.
+                                            // Valid is set once the three attributes have been
+                                            // read.
                                             entry.Valid = true;
                                         }
                                     }
@@ -295,38 +293,37 @@ namespace Mx80HARTGatewayGUI.Views
         }
 
         /// <summary>
-        /// Every listed attribute is read without a null check on the attribute itself; the first
-        /// missing one throws and leaves the following properties unset.
+        /// A missing attribute leaves its property at the model's default.
         /// </summary>
         private void AddValueToModel(EIPConfigGridEntryViewModel nodeModel, XmlNode node)
         {
             if (node.Attributes != null)
             {
-                string value = node.Attributes["UniqueID"].Value;
+                string value = node.Attributes["UniqueID"]?.Value;
                 if (value != null) nodeModel.Tag = value;
 
-                value = node.Attributes["Name"].Value;
+                value = node.Attributes["Name"]?.Value;
                 if (value != null) nodeModel.ParamName = value;
 
-                value = node.Attributes["DefaultValue"].Value;
+                value = node.Attributes["DefaultValue"]?.Value;
                 if (value != null) nodeModel.ParamValue = value;
 
-                value = node.Attributes["Unit"].Value;
+                value = node.Attributes["Unit"]?.Value;
                 if (value != null) nodeModel.ParamUnit = value;
 
                 
-                value = node.Attributes["ReadOnly"].Value;
+                value = node.Attributes["ReadOnly"]?.Value;
                 // Only "1" marks the parameter read-only.
                 if (value != null) nodeModel.IsReadOnly = value.Equals("1");
 
-                value = node.Attributes["Description"].Value;
+                value = node.Attributes["Description"]?.Value;
                 if (value != null) nodeModel.ParameterDescription = value;
 
 
-                value = node.Attributes["PossibleValues"].Value;
+                value = node.Attributes["PossibleValues"]?.Value;
                 if (value != null) nodeModel.PossibleValues = value;
 
-                value = node.Attributes["CellType"].Value;
+                value = node.Attributes["CellType"]?.Value;
                 if (value != null)
                 {
                     // Any CellType other than "Text" or "Combobox" leaves the model's default cell

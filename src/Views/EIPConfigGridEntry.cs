@@ -63,8 +63,9 @@ namespace Mx80HARTGatewayGUI.Views
             EIPConfigGridEntry entry = ParentTreeGrid.CurrentNode as EIPConfigGridEntry;
 
             // Matching on Tag rather than on node identity lets the row that owns the edited tag
-            // handle it, even though the handler runs once per subscribed row.
-            if (e.ColumnIndex == ColumnValueIndex && entry != null &&
+            // handle it, even though the handler runs once per subscribed row; a released row
+            // handles nothing.
+            if (e.ColumnIndex == ColumnValueIndex && entry != null && this.ViewModelElement != null &&
                 entry.ViewModelElement.Tag == this.ViewModelElement.Tag)
             {
                 object value = entry.Cells[ColumnValueIndex].EditedFormattedValue;
@@ -250,8 +251,8 @@ namespace Mx80HARTGatewayGUI.Views
                         if (this.ViewModelElement.ParamValue != null)
                         {
                             // PossibleValues is a '#'-separated list; for example, "Low#High"
-                            // becomes two items shown with their translated texts. "Fixed" is not
-                            // translated here, although it is in the value mapping below.
+                            // becomes two items shown with their translated texts, as in the value
+                            // mapping below.
                             string[] comboItems = (this.ViewModelElement.PossibleValues).Split('#');
 
                             for (int i = 0; i < comboItems.Length; i++)
@@ -270,6 +271,8 @@ namespace Mx80HARTGatewayGUI.Views
                                     comboItems[i] = Properties.Resources.CYCLIC;
                                 else if (comboItems[i].Equals("Change of State"))
                                     comboItems[i] = Properties.Resources.CHGSTATE;
+                                else if (comboItems[i].Equals("Fixed"))
+                                    comboItems[i] = Properties.Resources.FIXED;
                             }
                             // Items must already hold the translated strings, because the cell
                             // value set below is also translated and a combo cell only displays

@@ -133,8 +133,7 @@ namespace Mx80HARTGatewayGUI.Views
 
 		/// <summary>
 		/// The new value goes to the parent EIPConfigControlViewModel as a one-parameter XML
-		/// buffer. If the buffer cannot be built, the parent is not touched and Modified stays
-		/// unchanged.
+		/// buffer, marked modified. If the buffer cannot be built, the parent is not touched.
 		/// </summary>
 		public override void ApplyValueFromString(string value)
 		{
@@ -143,11 +142,11 @@ namespace Mx80HARTGatewayGUI.Views
 			if (this.Parent is EIPConfigControlViewModel)
 			{
 				EIPConfigControlViewModel parentViewModel = this.Parent as EIPConfigControlViewModel;
+				this.Modified = true;
 				string exchangeBuffer = CreateExchangeBuffer();
 				if (!string.IsNullOrEmpty(exchangeBuffer))
 				{
 					parentViewModel.Valid = true;
-					this.Modified = true;
 					parentViewModel.ApplyValueFromString(exchangeBuffer);
 				}
 			}

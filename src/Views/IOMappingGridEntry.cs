@@ -168,7 +168,7 @@ namespace Mx80HARTGatewayGUI.Views
             // Acts only for the row being edited and only when the label actually changed, so
             // ending an edit without a change does not mark the element Modified. A non-string
             // cell value is read as null.
-            if (currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag && ViewModelElement.UserDefinedLabel != this.ParentTreeGrid.CurrentNode.Cells[3].Value as String)
+            if (ViewModelElement != null && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag && ViewModelElement.UserDefinedLabel != this.ParentTreeGrid.CurrentNode.Cells[3].Value as String)
             {
                 ViewModelElement.UserDefinedLabel = this.ParentTreeGrid.CurrentNode.Cells[3].Value as String;
                 ViewModelElement.Modified = true;

@@ -239,11 +239,12 @@ namespace Mx80HARTGatewayGUI.Views
                 }
                 else
                 {
-                    // Removal also unhooks the click handler so the removed row stops reacting to
-                    // grid clicks.
+                    // Removal also unhooks the click handler and the view model, so the removed row
+                    // stops reacting to grid clicks and to later changes.
                     if (propertyName != null && propertyName.Equals(RemoveNode)&&ViewModelElement.RemoveNode)
                     {
                         ParentTreeGrid.CellContentClick-=ParentTreeGridCellContentClick;
+                        ReleaseViewModelElement();
                         ParentTreeGrid.Nodes.Remove(this);
                         return;
                     }

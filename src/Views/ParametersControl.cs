@@ -123,6 +123,7 @@ namespace Mx80HARTGatewayGUI.Views
             // The child controls are bound only after ViewModelElement is set, because
             // AttachControlViewModels reads its Controls list.
             this.AttachControlViewModels();
+            this.ViewModelElement.PropertyChanged += this.HandleViewModelPropertyChanged;
         }
 
         #endregion

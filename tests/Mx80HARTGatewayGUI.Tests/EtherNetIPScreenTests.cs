@@ -35,6 +35,14 @@ namespace Mx80HARTGatewayGUI.Tests
                 Assert.True(rows[1].Cells[2].ReadOnly);
                 Assert.True(rows[1].ViewModelElement.Modified);
             }
+
+            TestDtm dtm = TestDtm.WithData();
+            dtm.Items["CompleteDataSet"] = ((string)dtm.Items["CompleteDataSet"]).Replace("DefaultValue=&quot;32&quot; Unit=&quot;&quot; ", "DefaultValue=&quot;32&quot; ");
+            EipReadOnlyView withoutUnit = Show(new Gateway(dtm));
+            using (withoutUnit.FindForm())
+            {
+                Assert.Equal("32", Forms.Rows<EIPConfigGridEntry>(withoutUnit)[3].Cells[2].Value);
+            }
         }
 
         [Fact]
