@@ -232,8 +232,8 @@ namespace Mx80HARTGatewayGUI.Views
 
             if ((update_none || (propertyName == "MatchState")))
             {
-                // Unlike the other cells, this is written even when MatchState is null, and it is
-                // passed to the string overload of GetStateIcon.
+                // Unlike the other cells, this is written even when MatchState is null, which the
+                // string overload of GetStateIcon shows as the transparent image.
                 Cells[1].Value = GetStateIcon(ViewModelElement.MatchState);
             }                                            
         }
@@ -280,12 +280,11 @@ namespace Mx80HARTGatewayGUI.Views
         private Bitmap GetStateIcon(string state)
         {
             Bitmap image = ImageLibrary.Instance.Transparent;
-            // Equals is called on state itself, so a null state throws here.
-            if (state.Equals("1"))
+            if ("1".Equals(state))
             {
                 image = Resources.value_equal_to_source.ToBitmap();
             }
-            else if(state.Equals("0"))
+            else if("0".Equals(state))
             {
                 image = Resources.value_not_equal_to_source.ToBitmap();
             }

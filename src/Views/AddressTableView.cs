@@ -110,6 +110,9 @@ namespace Mx80HARTGatewayGUI.Views
          // attach control view models to the controls
          this.AttachControlViewModels();
 
+         // Mirrors the unsubscription in ReleaseViewModelElement.
+         ViewModelElement.PropertyChanged += HandleViewModelPropertyChanged;
+
          // The status area is reached through the grandparent. If that is not a DtmUiViewModel,
          // the reset button keeps its designer state, which is disabled.
          if (ViewModelElement.Parent.Parent is DtmUiViewModel dtmRootViewModel)

@@ -26,8 +26,7 @@ namespace Mx80HARTGatewayGUI.Views
          }
          set
          {
-            // Raises the change under "DeviceInfo", not "IdentityValue".
-            SetProperty<string>( ref this.identityValue, value,Mx80HARTGatewayGUI.Views.AddressTableViewModel.PropertyNames.DEVICE_INFO );
+            SetProperty<string>( ref this.identityValue, value,Mx80HARTGatewayGUI.Views.AddressTableViewModel.PropertyNames.IdentityValue );
          }
       }
       /// <summary>
@@ -69,6 +68,7 @@ namespace Mx80HARTGatewayGUI.Views
       public static class PropertyNames
       {
          public const string DEVICE_INFO = "DeviceInfo";
+         public const string IdentityValue = "IdentityValue";
          public const string LayoutManager = "LayoutManager";
          public const string VerticalDivider = "VerticalDivider";
 

@@ -449,11 +449,8 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
             throw new ArgumentNullException("viewModelElement");
         }
 
-        if (viewModelElement.IsRackAndSlotInfoDisabled)
-        {
-            this.fdtTxtCntrlSlotNumber.Enabled = false;
-            this.deviceName1.Enabled = false;
-        }
+        this.fdtTxtCntrlSlotNumber.Enabled = !viewModelElement.IsRackAndSlotInfoDisabled;
+        this.deviceName1.Enabled = !viewModelElement.IsRackAndSlotInfoDisabled;
 
         this.ReleaseViewModelElement();
         

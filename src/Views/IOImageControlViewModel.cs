@@ -23,9 +23,7 @@ namespace Mx80HARTGatewayGUI.Views
 			}
 			set
 			{
-				// The change is reported under DEVICE_INFO ("DeviceInfo"), not "IdentityValue", so
-				// listeners that match on names must use that constant.
-				SetProperty(ref identityValue, value, PropertyNames.DEVICE_INFO); 
+				SetProperty(ref identityValue, value, PropertyNames.IdentityValue); 
 			}
 		}
 
@@ -60,6 +58,7 @@ namespace Mx80HARTGatewayGUI.Views
 		public static class PropertyNames
 		{
 			public const string DEVICE_INFO = "DeviceInfo";
+			public const string IdentityValue = "IdentityValue";
 			public const string LayoutManager = "LayoutManager";
 			public const string VerticalDivider = "VerticalDivider";
 		}

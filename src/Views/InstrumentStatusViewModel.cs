@@ -15,11 +15,8 @@ namespace Mx80HARTGatewayGUI.Views
         /// </summary>
         public static class PropertyNames
         {
-            /// <summary>
-            /// The IdentityValue property is announced under the name "DeviceInfo", not under its
-            /// own name.
-            /// </summary>
             public const string DEVICE_INFO = "DeviceInfo";
+            public const string IdentityValue = "IdentityValue";
             public const string LayoutManager = "LayoutManager";
             public const string VerticalDivider = "VerticalDivider";
         }
@@ -42,8 +39,7 @@ namespace Mx80HARTGatewayGUI.Views
         public string IdentityValue
         {
             get { return identityValue; }
-            // Listeners must watch for "DeviceInfo" to see changes to IdentityValue.
-            set { SetProperty(ref identityValue, value, PropertyNames.DEVICE_INFO); }
+            set { SetProperty(ref identityValue, value, PropertyNames.IdentityValue); }
         }
         
         /// <summary>

@@ -30,9 +30,7 @@ namespace Mx80HARTGatewayGUI.Views
 
             set
             {
-                // Raises DeviceInfo, not IdentityValue, for this property; listeners must
-                // subscribe to that name.
-                this.SetProperty(ref identityValue, value, "DeviceInfo");
+                this.SetProperty(ref identityValue, value, PropertyNames.IdentityValue);
             }
         }
 
@@ -75,10 +73,12 @@ namespace Mx80HARTGatewayGUI.Views
         /// </summary>
         public static class PropertyNames
         {
+            public const string DEVICE_INFO = "DeviceInfo";
+
             /// <summary>
             /// Used in IdentityValue property setter.
             /// </summary>
-            public const string DEVICE_INFO = "DeviceInfo";
+            public const string IdentityValue = "IdentityValue";
 
             /// <summary>
             /// Used in this.LayoutManager property setter.

@@ -35,9 +35,7 @@ namespace Mx80HARTGatewayGUI.Views
          }
          set
          {
-            // Raises the change under the name "SNMPConfig", not "IdentityValue"; bindings must
-            // listen for that name.
-            SetProperty(ref _identityValue, value, SNMPConfigControlViewModel.PropertyNames.SNMPConfig);
+            SetProperty(ref _identityValue, value, SNMPConfigControlViewModel.PropertyNames.IdentityValue);
          }
       }
       public LayoutManager LayoutManager
@@ -76,6 +74,7 @@ namespace Mx80HARTGatewayGUI.Views
       public static class PropertyNames
       {
          public const string SNMPConfig = "SNMPConfig";
+         public const string IdentityValue = "IdentityValue";
          public const string LayoutManager = "LayoutManager";
       
          public const string VerticalDivider = "VerticalDivider";

@@ -55,8 +55,8 @@ namespace Mx80HARTGatewayGUI.Views
             // this control.
             this.ReleaseViewModelElement();
             this._viewModel = viewModelElement;
-            // The grid handler is attached on every call and ReleaseViewModelElement does not
-            // remove it. Attaching twice makes the Delete handler run twice per key press.
+            // ReleaseViewModelElement removes the grid handler again, so it runs once per key
+            // press and not after a release.
             this.securityGrid.KeyDown += this.securityGrid_KeyDown;
             this._viewModel.PropertyChanged += this.HandleViewModelPropertyChanged;
             // A null property name means a full refresh. On the first attach this builds the rows.
@@ -117,6 +117,7 @@ namespace Mx80HARTGatewayGUI.Views
             if (this._viewModel != null)
             {
                 this._viewModel.PropertyChanged -= this.HandleViewModelPropertyChanged;
+                this.securityGrid.KeyDown -= this.securityGrid_KeyDown;
                 this._viewModel = null;
             }
         }

@@ -92,7 +92,7 @@ namespace Mx80HARTGatewayGUI.Views
                         else
                         {
                             // If no subnet mask defined, set to default mask 255.255.0.0
-                            if (ViewModelElement.ParamSubnetMask.Equals(""))
+                            if (ViewModelElement.ParamSubnetMask.Equals("") || ViewModelElement.ParamSubnetMask.Equals("..."))
                             {
                                 // Turning on the subnet with an empty mask fills in 255.255.0.0.
                                 ViewModelElement.ParamSubnetMask = "255.255.0.0";
@@ -339,7 +339,8 @@ namespace Mx80HARTGatewayGUI.Views
 
                 
                     // Read-only colouring is set after the subnet colouring, so it overrides the
-                    // white or grey mask background.
+                    // white or grey mask background; an editable row keeps the grey of a disabled
+                    // mask.
                     if (ViewModelElement.IsReadOnly == true)
                     {
                         Cells[ColumnIndex].Style.BackColor = SystemColors.Control;
@@ -354,7 +355,7 @@ namespace Mx80HARTGatewayGUI.Views
                         Cells[ColumnStatusIndex].Style.BackColor = SystemColors.Window;
                         Cells[ColumnIpAddrIndex].Style.BackColor = SystemColors.Window;
                         Cells[ColumnSubnetEnabledIndex].Style.BackColor = SystemColors.Window;
-                        Cells[ColumnSubnetMaskIndex].Style.BackColor = SystemColors.Window;
+                        Cells[ColumnSubnetMaskIndex].Style.BackColor = ViewModelElement.ParamSubnetEnabled ? SystemColors.Window : Color.LightGray;
                     }
 
                     // The status icon follows the view model state on every update.

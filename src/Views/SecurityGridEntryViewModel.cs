@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Xml;
 using MmSoftware.DtmManager.DtmUi.ViewModel;
 
@@ -269,7 +270,8 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                     else
                     {
-                        isIP = IPAddress.TryParse(ipAddr, out ipdummy);
+                        // Only an IPv4 address counts; the checks below read its 32 bits.
+                        isIP = IPAddress.TryParse(ipAddr, out ipdummy) && ipdummy.AddressFamily == AddressFamily.InterNetwork;
                         if (!isIP)
                         {
                             securityGridVaild = false;
@@ -298,9 +300,9 @@ namespace Mx80HARTGatewayGUI.Views
                     else
                     {
                         IPAddress dummy1 = null;
-                        isVaildIP = IPAddress.TryParse(ipAddr, out dummy1);
+                        isVaildIP = IPAddress.TryParse(ipAddr, out dummy1) && dummy1.AddressFamily == AddressFamily.InterNetwork;
                         IPAddress dummy2 = null;
-                        bool isValidsubnet = IPAddress.TryParse(subnetAddr, out dummy2);
+                        bool isValidsubnet = IPAddress.TryParse(subnetAddr, out dummy2) && dummy2.AddressFamily == AddressFamily.InterNetwork;
                         if (!isVaildIP || !isValidsubnet)
                         {
                             securityGridVaild = false;

@@ -22,9 +22,7 @@ namespace Mx80HARTGatewayGUI.Views
             }
             set
             {
-                // Raises the change under "DeviceInfo", not "IdentityValue", so bindings must
-                // listen for that name.
-                SetProperty(ref this.identityValue, value, Views.SecurityViewModel.PropertyNames.DEVICE_INFO);
+                SetProperty(ref this.identityValue, value, Views.SecurityViewModel.PropertyNames.IdentityValue);
             }
         }
 
@@ -46,6 +44,8 @@ namespace Mx80HARTGatewayGUI.Views
         public static class PropertyNames
         {
             public const string DEVICE_INFO = "DeviceInfo";
+
+            public const string IdentityValue = "IdentityValue";
 
             public const string LayoutManager = "LayoutManager";
 

@@ -33,10 +33,11 @@ namespace Mx80HARTGatewayGUI.Tests
                 Assert.NotSame(ImageLibrary.Instance.Transparent, rows[1].Cells[1].Value);
 
                 gateway.Controller.UpdateViewData("<ViewData><ControlData tag=\"TAG_AddressTable\" value=\"&lt;AddressTable&gt;&lt;Par Id=&quot;Dev_2&quot; "
-                    + "Match=&quot;&quot;/&gt;&lt;Par Id=&quot;Dev_1&quot; Remove=&quot;1&quot;/&gt;&lt;/AddressTable&gt;\"/></ViewData>");
+                    + "Match=&quot;&quot;/&gt;&lt;Par Id=&quot;Dev_1&quot; Remove=&quot;1&quot;/&gt;&lt;Par Id=&quot;Dev_3&quot; Channel=&quot;4&quot; Name=&quot;FT-303&quot;/&gt;&lt;/AddressTable&gt;\"/></ViewData>");
 
-                Assert.Equal("Dev_2", Forms.Rows<AddressTableGridEntry>(view).Single().Tag);
-                Assert.Same(ImageLibrary.Instance.Transparent, Forms.Rows<AddressTableGridEntry>(view).Single().Cells[1].Value);
+                rows = Forms.Rows<AddressTableGridEntry>(view);
+                Assert.Equal(new object[] { "Dev_2", "Dev_3" }, rows.Select(row => row.Tag));
+                Assert.All(rows, row => Assert.Same(ImageLibrary.Instance.Transparent, row.Cells[1].Value));
             }
         }
 

@@ -91,6 +91,12 @@ namespace Mx80HARTGatewayGUI.Tests
                 Assert.Equal("Gateway 2", Label(view, "lblProductName"));
                 Assert.Equal("Analog output", Label(view, "lblDeviceFamily"));
                 Assert.Equal("4", Label(view, "lblNumberOfChannels"));
+
+                gateway.Controller.UpdateViewData(
+                    "<ViewData><ControlData tag=\"TAG_MyDevice\" value=\"&lt;Device name=&quot;Gateway 3&quot; numberOfChannels=&quot;2&quot;/&gt;\"/></ViewData>");
+
+                Assert.Equal("Analog output", Label(view, "lblDeviceFamily"));
+                Assert.Equal("2", Label(view, "lblNumberOfChannels"));
             }
         }
 

@@ -84,10 +84,11 @@ namespace Mx80HARTGatewayGUI.Tests
             SecurityGridEntryViewModel row = new SecurityGridEntryViewModel();
 
             Assert.All(new[] { "", "...", "192.168.1.10", "223.1.1.1", "0.0.0.0" }, ip => Assert.True(row.Validate(ip, "...", false), ip));
-            Assert.All(new[] { "224.0.0.1", "127.0.0.1", "169.254.1.1", "192.168.1.300" }, ip => Assert.False(row.Validate(ip, "...", false), ip));
+            Assert.All(new[] { "224.0.0.1", "127.0.0.1", "169.254.1.1", "192.168.1.300", "::1" }, ip => Assert.False(row.Validate(ip, "...", false), ip));
             Assert.All(new[] { "255.255.255.0", "255.255.255.252", "128.0.0.0" }, mask => Assert.True(row.Validate("10.0.0.1", mask, true), mask));
             Assert.All(new[] { "0.0.0.0", "255.255.255.254", "255.255.255.255", "255.0.255.0", "" }, mask => Assert.False(row.Validate("10.0.0.1", mask, true), mask));
             Assert.False(row.Validate("127.0.0.1", "255.0.0.0", true));
+            Assert.False(row.Validate("::1", "255.0.0.0", true));
         }
 
         [Fact]

@@ -33,6 +33,12 @@ namespace Mx80HARTGatewayGUI.Tests
                 Assert.Equal("Enable Authentication Failure Trap", trap.Text);
                 Assert.True(trap.Checked);
 
+                view.ReleaseViewModelElement();
+                gateway.Controller.UpdateViewData("<ViewData><ControlData tag=\"TAG_EnableTrap\" value=\"&lt;Par IsChecked=&quot;0&quot; Modified=&quot;0&quot;/&gt;\"/></ViewData>");
+                view.AttachViewModelElement(gateway.View<SNMPConfigControlViewModel>("6"));
+                Assert.False(trap.Checked);
+                Assert.Null(gateway.Dtm.LastSet("SetValue::TAG_EnableTrap"));
+
                 FdtTextControl get = Forms.Find<FdtTextControl>(view, "TAG_SNMPGet");
                 get.EditText = "monitor";
                 get.CommitEdit();

@@ -80,9 +80,6 @@ namespace Mx80HARTGatewayGUI.Views.AddressTable
         protected override AddressTableEntryViewModel AddRow(string id, XmlElement par)
         {
             var row = new AddressTableEntryViewModel(ParameterEntryType.Parameter) { Tag = id, GuidTag = id };
-            // A new row always has a match state, empty when the Par has none: the grid entry
-            // reads it when it is attached.
-            row.MatchState = par.GetAttribute(Literal.AddTableXmlMatch);
             ReadRow(row, par);
             var entry = new AddressTableGridEntry(addressTableGrid).AddTo(addressTableGrid);
             entry.AttachViewModelElement(row);

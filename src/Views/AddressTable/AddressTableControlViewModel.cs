@@ -119,9 +119,9 @@ namespace Mx80HARTGatewayGUI.Views.AddressTable
       public static class PropertyNames
       {
          /// <summary>
-         /// The name contains a space, so it differs from the property name "AddressTable".
+         /// The name of the AddressTable property.
          /// </summary>
-         public const string ADDRESS_TABLE = "Address Table";
+         public const string ADDRESS_TABLE = "AddressTable";
          public const string ChildModels = "ChildModels";
       }
 

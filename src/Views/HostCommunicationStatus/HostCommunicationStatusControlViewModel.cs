@@ -14,6 +14,7 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
       public static class PropertyNames
       {
          public const string MuxStatus = "MultiplexerStatus";
+         public const string IdentityValue = "IdentityValue";
          public const string LayoutManager = "LayoutManager";
          public const string VerticalDivider = "VerticalDivider";
       }
@@ -24,9 +25,7 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
       public string IdentityValue
       {
          get { return _identityValue; }
-         // Change notifications for this property carry the name "MultiplexerStatus", not
-         // "IdentityValue", so listeners must match that string.
-         set { SetProperty(ref _identityValue, value, PropertyNames.MuxStatus); }
+         set { SetProperty(ref _identityValue, value, PropertyNames.IdentityValue); }
       }
       private string _identityValue;
 

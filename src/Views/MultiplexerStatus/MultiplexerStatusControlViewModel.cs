@@ -13,13 +13,12 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
         private string _identityValue;
 
         /// <summary>
-        /// Raises change notifications under the name "MultiplexerStatus", not under the property's
-        /// own name, so bindings must listen for that name.
+        /// Gets or sets the identity value.
         /// </summary>
         public string IdentityValue
         {
             get { return _identityValue; }
-            set { SetProperty(ref _identityValue, value, PropertyNames.MuxStatus); }
+            set { SetProperty(ref _identityValue, value, PropertyNames.IdentityValue); }
         }
 
         private LayoutManager _layoutManager;
@@ -53,6 +52,7 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
         public static class PropertyNames
         {
             public const string MuxStatus = "MultiplexerStatus";
+            public const string IdentityValue = "IdentityValue";
             public const string LayoutManager = "LayoutManager";
             public const string VerticalDivider = "VerticalDivider";
         }

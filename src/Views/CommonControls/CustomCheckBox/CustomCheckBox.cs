@@ -31,11 +31,16 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.CustomCheckBox
 		}
         
         /// <summary>
-        /// Needs a view model attached. Each change marks it modified, shows the modified icon and
-        /// sends the rebuilt XML buffer.
+        /// Needs a view model attached. Each change by the user marks it modified, shows the
+        /// modified icon and sends the rebuilt XML buffer; UpdateUI setting the box to the view
+        /// model's state is no change.
         /// </summary>
         void CheckBoxCustomCheckedChanged(object sender, EventArgs e)
 		{
+			if (checkBoxCustom.Checked == _viewModel.IsChecked)
+			{
+				return;
+			}
 			_viewModel.IsChecked = checkBoxCustom.Checked;
             _viewModel.Modified = true;
             this.SetDirtyStatus(_viewModel.Modified);

@@ -117,21 +117,21 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.DeviceDetailsView
                             this.lblProductFamily.Text = reader.GetAttribute("productFamily");
                             this.lblVendor.Text = reader.GetAttribute("vendor");
 
-                            // Any deviceFamily other than these two values leaves the previous
-                            // text; the same holds for id below.
-                            if (reader.GetAttribute("deviceFamily").Equals("ANALOG_INPUT"))
+                            // Any deviceFamily other than these two values, or none, leaves the
+                            // previous text; the same holds for id below.
+                            if ("ANALOG_INPUT".Equals(reader.GetAttribute("deviceFamily")))
                             {
                                 this.lblDeviceFamily.Text = Properties.Resources.ANALOG_INPUT;
                             }
-                            else if (reader.GetAttribute("deviceFamily").Equals("ANALOG_OUTPUT"))
+                            else if ("ANALOG_OUTPUT".Equals(reader.GetAttribute("deviceFamily")))
                             {
                                 this.lblDeviceFamily.Text = Properties.Resources.ANALOG_OUTPUT;
                             }
-                            if (reader.GetAttribute("id").Equals("INPUT_MODULE"))
+                            if ("INPUT_MODULE".Equals(reader.GetAttribute("id")))
                             {
                                 this.lblProductId.Text = Properties.Resources.INPUT_MODULE;
                             }
-                            else if (reader.GetAttribute("id").Equals("OUTPUT_MODULE"))
+                            else if ("OUTPUT_MODULE".Equals(reader.GetAttribute("id")))
                             {
                                 this.lblProductId.Text = Properties.Resources.OUTPUT_MODULE;
                             }

@@ -247,16 +247,17 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl
                 lblLabel.Text = Properties.Resources.RACK_ID;
             }
             cbRackId.SelectedItem = _viewModel.RackIdAttribute;
-            // Setting Value fires ValueChanged. Before IsInitialized is true, this only stores
-            // CraValue. A CraValue outside 0..159 makes NumericUpDown throw.
+            // Setting Value fires ValueChanged, which only stores CraValue: the value is the view
+            // model's own. A CraValue outside 0..159 makes NumericUpDown throw.
             nmUpDownCra.Value = _viewModel.CraValue;
             SetDirtyStatus(bStatus);
         }
 
         private void NmUpDownCraValueChanged(object sender, EventArgs e)
         {
+            bool changedByUser = _viewModel.CraValue != (int)nmUpDownCra.Value;
             _viewModel.CraValue = (int)nmUpDownCra.Value;
-            if (IsInitialized)
+            if (IsInitialized && changedByUser)
             {
                 _viewModel.Modified = true;
                 SetDirtyStatus(_viewModel.Modified);
