@@ -221,7 +221,7 @@ namespace Mx80HARTGatewayGUI
             {
                 if (ViewModel != null && ViewModel.LogService != null)
                 {
-                    ViewModel.LogService.LogMessage(LogLevel.Error, "DemoView.OnInitialize", exception.ToString());
+                    ViewModel.LogService.LogMessage(LogLevel.Error, "MainView.OnInitialize", exception.ToString());
                 }
             }
         }
@@ -489,12 +489,12 @@ namespace Mx80HARTGatewayGUI
                 if (ViewModel.StatusArea.ConnectionState == ConnectionState.Online)
                 {
                     ViewModel.StatusArea.DataSource = DataSource.DevicePublic;
-                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(10);
+                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.DataSourceDeviceText);
                 }
                 else
                 {
                     ViewModel.StatusArea.DataSource = DataSource.Local;
-                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(8);
+                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.DataSourceLocalText);
                 }
             }
             else
@@ -502,12 +502,12 @@ namespace Mx80HARTGatewayGUI
                 if (ViewModel.StatusArea.ConnectionState == ConnectionState.Online)
                 {
                     ViewModel.StatusArea.DataSource = DataSource.DevicePublic;
-                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(10);
+                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.DataSourceDeviceText);
                 }
                 else
                 {
                     ViewModel.StatusArea.DataSource = DataSource.LocalPublic;
-                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(11);
+                    ViewModel.StatusArea.DataSourceText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.DataSourceLocalPublicText);
                 }
             }
         }
@@ -525,7 +525,7 @@ namespace Mx80HARTGatewayGUI
                 {
                     if (ViewModel != null && ViewModel.LogService != null)
                     {
-                        ViewModel.LogService.LogMessage(LogLevel.Error, "DemoView.RegisterDtm", exception.ToString());
+                        ViewModel.LogService.LogMessage(LogLevel.Error, "MainView.RegisterDtm", exception.ToString());
                     }
                 }
             }
@@ -703,7 +703,7 @@ namespace Mx80HARTGatewayGUI
             {
                 try
                 {
-                    _dtmController.UpdateUi((UpdateUiArgs)(args));
+                    _dtmController.UpdateUi(updateUiArgs);
 
                     if (updateUiArgs.Details.Equals("LayoutDescription"))
                     {
@@ -714,7 +714,7 @@ namespace Mx80HARTGatewayGUI
                 {
                     if (ViewModel != null && ViewModel.LogService != null)
                     {
-                        ViewModel.LogService.LogMessage(LogLevel.Error, "DemoView.SynchronizedUpdateUi", exception.ToString());
+                        ViewModel.LogService.LogMessage(LogLevel.Error, "MainView.SynchronizedUpdateUi", exception.ToString());
                     }
                 }
             }
@@ -905,16 +905,16 @@ namespace Mx80HARTGatewayGUI
                 SetParameterStateTooltiptext();
                 bool hasChanges = (ViewModel.StatusArea.ParameterState == ParameterState.Dirty);
 
-                foreach (ActionAreaStandardButtonViewModel cuttentActionAreaStandardButton in ViewModel.ActionArea.StandardButtons)
+                foreach (ActionAreaStandardButtonViewModel currentActionAreaStandardButton in ViewModel.ActionArea.StandardButtons)
                 {
 					#region FdtCmd
-                    switch (cuttentActionAreaStandardButton.ButtonId)
+                    switch (currentActionAreaStandardButton.ButtonId)
                     {
                         case StandardActionButtonId.Apply:
-                            cuttentActionAreaStandardButton.Enabled = hasChanges;
+                            currentActionAreaStandardButton.Enabled = hasChanges;
                             break;
                         case StandardActionButtonId.Ok:
-                            cuttentActionAreaStandardButton.Enabled = hasChanges;
+                            currentActionAreaStandardButton.Enabled = hasChanges;
                             break;
                     }
 					#endregion
@@ -928,19 +928,19 @@ namespace Mx80HARTGatewayGUI
             switch (ViewModel.StatusArea.ParameterState)
             {
                 case ParameterState.Writing:
-                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(28);
+                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.ParameterStateWritingText);
                     break;
 
                 case ParameterState.Error:
-                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(35);
+                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.ParameterStateErrorText);
                     break;
 
                 case ParameterState.Dirty:
-                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(39);
+                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.ParameterStateDirtyText);
                     break;
 
                 case ParameterState.Reading:
-                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(38);
+                    ViewModel.StatusArea.ParameterStateText = _dtmController.TranslateText(DtmIntegration.TextResourceIds.ParameterStateReadingText);
                     break;
 
                 default:

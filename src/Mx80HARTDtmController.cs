@@ -174,10 +174,10 @@ namespace Mx80HARTGatewayGUI
         // "ItemKeyConfigDataSingle::<Tag>" to refresh the view.
         var key = string.Format("{0}{1}", ItemKeySetValue, parameterControlViewModel.Tag);
         SetItemToDtm(key, parameterControlViewModel.ConvertValueToString());
-         StringBuilder key2=new StringBuilder ();
-         key2.Append(ITEMKEY_CONFIG_DATA_SINGLE);
-         key2.Append("::");
-         key2.Append(parameterControlViewModel.Tag);
+         StringBuilder readBackKey=new StringBuilder ();
+         readBackKey.Append(ITEMKEY_CONFIG_DATA_SINGLE);
+         readBackKey.Append("::");
+         readBackKey.Append(parameterControlViewModel.Tag);
          // For these grid-style controls the value is XML naming one parameter; its name is
          // appended so the DTM returns just that parameter, e.g.
          // "ItemKeyConfigDataSingle::TAG_AddressTable::P1::Id5".
@@ -191,14 +191,14 @@ namespace Mx80HARTGatewayGUI
             string paramName = GetRequestedParameter(parameterControlViewModel.ConvertValueToString());
             if (!string.IsNullOrEmpty(paramName))
             {
-               key2.Append("::");
-               key2.Append(paramName);
+               readBackKey.Append("::");
+               readBackKey.Append(paramName);
             }
          }
          // Instrument status changes are written but not read back, so no view refresh follows
          // them.
          if(!parameterControlViewModel.Tag.Equals("TAG_InstrumentStatus"))
-             UpdateUi(new UpdateUiArgs(UpdateReasonUpdateViewData, this.GetItemFromDtm<string>( key2.ToString()) ));
+             UpdateUi(new UpdateUiArgs(UpdateReasonUpdateViewData, this.GetItemFromDtm<string>( readBackKey.ToString()) ));
       }
       /// <summary>
       /// Get the parameter name
@@ -288,16 +288,16 @@ namespace Mx80HARTGatewayGUI
       /// <returns>status that reports whether the update  is successfull or not</returns>
       protected override bool OnUpdateUi(UpdateUiArgs args)
       {
-         // Reasons the base controller handles stop here; reason 1 additionally parses its string
+         // Reasons the base controller handles stop here; reason DtmStatusChanged additionally parses its string
          // details as DTM status info.
          if (base.OnUpdateUi(args) == true)
          {
-            if (args.Reason == 1)
+            if (args.Reason == Constants.UpdateReason.DtmStatusChanged)
             {
-               XmlEntityDeserializer fdtErrorUpdater = new XmlEntityDeserializer();
+               XmlEntityDeserializer deserializer = new XmlEntityDeserializer();
                if (args.Details != null && args.Details is string)
                {
-                  fdtErrorUpdater.ReadDtmStatusInfo(args.Details.ToString());
+                  deserializer.ReadDtmStatusInfo(args.Details.ToString());
                }
             }
             return true;
@@ -395,13 +395,13 @@ namespace Mx80HARTGatewayGUI
             return null;
          }
 
-         var isCultureString = GetItemFromDtm<string>(ITEMKEY_UI_CULTURE);
+         var cultureString = GetItemFromDtm<string>(ITEMKEY_UI_CULTURE);
          // A null result is logged as a warning and still returned.
-         if (isCultureString == null)
+         if (cultureString == null)
          {
             ViewModel.LogService.LogMessage(LogLevel.Warning, "Mx80HARTDtmController.GetOfflineUICultureFromDtm", "The DTM did not respond to a GetItem request with the key CurrentUICulture");
          }
-         return isCultureString as string;
+         return cultureString;
       }
 
       /// <summary>

@@ -12,7 +12,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration
             { TextResourceIds.NotConnectedText, "Not connected" },
             { TextResourceIds.CommunicatingText, "Communicating" },
             { TextResourceIds.OnlineText, "Online" },
-            { TextResourceIds.ConnectionStateText, "Going online" },
+            { TextResourceIds.GoingOnlineText, "Going online" },
             { TextResourceIds.AbortingText, "Aborting" },
             { TextResourceIds.GoingOfflineText, "Going offline" },
             { TextResourceIds.OfflineText, "Offline" },

@@ -389,7 +389,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration
                 {
                     ViewModel.LogService.LogMessage(
                         LogLevel.Error,
-                        "MyDtmController.GetAllViewDataFromDtm",
+                        "DtmController.GetAllViewDataFromDtm",
                         exc.ToString());
                 }
             }

@@ -1,8 +1,8 @@
 namespace Mx80HARTGatewayGUI.DtmIntegration
 {
     /// <summary>
-    /// Ids of the texts the DTM translates as "UI_TEXT_&lt;id&gt;". MainView passes the data source and
-    /// parameter state ids as numbers, so those values must stay as they are.
+    /// Ids of the texts the DTM translates as "UI_TEXT_&lt;id&gt;"; the DTM holds its texts under these
+    /// numbers, so the values must stay as they are.
     /// </summary>
     internal static class TextResourceIds
     {
@@ -11,7 +11,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration
         public const int CommunicatingText = 1;
         public const int OnlineText = 2;
         /// <summary>Shown while the DTM goes online.</summary>
-        public const int ConnectionStateText = 3;
+        public const int GoingOnlineText = 3;
         public const int AbortingText = 4;
         public const int GoingOfflineText = 5;
         public const int OfflineText = 6;

@@ -46,25 +46,23 @@ namespace Mx80HARTGatewayGUI.Helpers
                 throw new Exception("View Model not set for the Validator!");
             }
 
-            IOMappingControlViewModel ParentElement;
+            IOMappingControlViewModel parentElement;
 
 
-            ParentElement = viewModel.Parent as IOMappingControlViewModel;
+            parentElement = viewModel.Parent as IOMappingControlViewModel;
             // Without an IOMappingControlViewModel parent no check runs at all and every value is
             // accepted.
-            if (ParentElement != null)
+            if (parentElement != null)
             {
-                bool valid = false;
-
                 //Perform first level of checks using RegEx
 
-                if (valid = _allowedRegEx.IsMatch(parameterValue) == false)
+                if (!_allowedRegEx.IsMatch(parameterValue))
                 {
                     errorText = "The User label contains special Characters which are not allowed";
                     return false;
                 }
 
-                if (valid = _disAllowedRegEx.IsMatch(parameterValue) == true)
+                if (_disAllowedRegEx.IsMatch(parameterValue))
                 {
                     errorText = "The User label contains two '_' Characters which is not allowed";
                     return false;
@@ -73,7 +71,7 @@ namespace Mx80HARTGatewayGUI.Helpers
 
                 //Check if the same 'User Label' is not assigned to the other entries
 
-                foreach (var entry in ParentElement.ChildModels)
+                foreach (var entry in parentElement.ChildModels)
                 {
                     // The entry being edited is skipped by tag, so keeping its own label is not a
                     // duplicate.

@@ -15,9 +15,9 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.Mapping
         /// </summary>
         public override IpAddressControlViewModel CreateViewModel(FdtIpAddressControlInfo layoutInfo)
         {
-            IpAddressControlViewModel baseViewModel = new IpAddressControlViewModel();
-            MapLayoutAttributes(baseViewModel, layoutInfo);
-            return baseViewModel;
+            IpAddressControlViewModel viewModel = new IpAddressControlViewModel();
+            MapLayoutAttributes(viewModel, layoutInfo);
+            return viewModel;
         }
         #endregion
     }

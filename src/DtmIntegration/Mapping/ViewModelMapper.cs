@@ -216,7 +216,7 @@ namespace Mx80HARTGatewayGUI.DtmIntegration.Mapping
 						break;
 					case Constants.DtmState.GoingOnline:
 						ViewModel.StatusArea.ConnectionState     = ConnectionState.GoingOnline;
-						ViewModel.StatusArea.ConnectionStateText = TextResources.TranslateText(TextResourceIds.ConnectionStateText);
+						ViewModel.StatusArea.ConnectionStateText = TextResources.TranslateText(TextResourceIds.GoingOnlineText);
 						break;
 					case Constants.DtmState.Aborted:
 						ViewModel.StatusArea.ConnectionState     = ConnectionState.Aborting;
