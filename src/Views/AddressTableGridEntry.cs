@@ -164,10 +164,10 @@ namespace Mx80HARTGatewayGUI.Views
         {
             // Null or empty means "everything changed", following the usual PropertyChanged
             // convention.
-            bool update_none = string.IsNullOrEmpty(propertyName);
+            bool updateAll = string.IsNullOrEmpty(propertyName);
             // "RemoveNode" is a signal rather than a real property: the row detaches from the view
             // model and takes itself out of its grid.
-            if (!update_none && (propertyName.Equals("RemoveNode")))
+            if (!updateAll && (propertyName.Equals("RemoveNode")))
             {
                 this.ReleaseViewModelElement();
                 // Release happens first, so no further events reach a row that has already left
@@ -177,35 +177,35 @@ namespace Mx80HARTGatewayGUI.Views
             }
 
             // Null values leave the existing cell content untouched rather than clearing it.
-            if ((update_none || (propertyName == "Name")))
+            if ((updateAll || (propertyName == "Name")))
             {
                 if (ViewModelElement.DeviceName != null)
                 {
                     this.Cells[2].Value = ViewModelElement.DeviceName;
                 }                
             }
-            if ((update_none || (propertyName == "Descriptor")))
+            if ((updateAll || (propertyName == "Descriptor")))
             {
                 if (ViewModelElement.Description != null)
                 {
                     this.Cells[6].Value = ViewModelElement.Description;
                 }
             }
-            if ((update_none || (propertyName == "Date")))
+            if ((updateAll || (propertyName == "Date")))
             {
                 if (ViewModelElement.Date != null)
                 {
                     this.Cells[5].Value = ViewModelElement.Date;
                 }
             }
-            if ((update_none || (propertyName == "Vendor")))
+            if ((updateAll || (propertyName == "Vendor")))
             {
                 if (ViewModelElement.Vendor != null)
                 {
                     this.Cells[4].Value = ViewModelElement.Vendor;
                 }
             }
-            if ((update_none || (propertyName == "Version")))
+            if ((updateAll || (propertyName == "Version")))
             {
                 if (ViewModelElement.Version != null)
                 {
@@ -214,7 +214,7 @@ namespace Mx80HARTGatewayGUI.Views
             }
             // "Id" refreshes the channel cell and also sets the row's Tag to the view model's
             // GuidTag; "ChannelNo" below updates only the cell.
-            if ((update_none || (propertyName == "Id")))
+            if ((updateAll || (propertyName == "Id")))
             {
                 if (ViewModelElement.ChannelNumber != null)
                 {
@@ -222,7 +222,7 @@ namespace Mx80HARTGatewayGUI.Views
                     this.Tag = this.ViewModelElement.GuidTag;
                 }
             }
-            if ((update_none || (propertyName == "ChannelNo")))
+            if ((updateAll || (propertyName == "ChannelNo")))
             {
                 if (ViewModelElement.ChannelNumber != null)
                 {
@@ -230,7 +230,7 @@ namespace Mx80HARTGatewayGUI.Views
                 }
             }
 
-            if ((update_none || (propertyName == "MatchState")))
+            if ((updateAll || (propertyName == "MatchState")))
             {
                 // Unlike the other cells, this is written even when MatchState is null, which the
                 // string overload of GetStateIcon shows as the transparent image.

@@ -18,9 +18,9 @@ namespace Mx80HARTGatewayGUI.Views
         /// </summary>
         public override AddressTableEntryViewModel CreateViewModel(AddressTableControlXmlEntity layoutInfo)
         {
-            AddressTableEntryViewModel baseViewModel = new AddressTableEntryViewModel();
-            MapLayoutAttributes(baseViewModel, layoutInfo);
-            return baseViewModel;
+            AddressTableEntryViewModel viewModel = new AddressTableEntryViewModel();
+            MapLayoutAttributes(viewModel, layoutInfo);
+            return viewModel;
         }
         #endregion
 

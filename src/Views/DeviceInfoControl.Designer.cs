@@ -38,7 +38,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
     private FdtTextControl fdtTxtCntrlCmdPreamble;
     private FdtTextControl fdtTxtCntrlMnfNo;
     private GroupBox groupBox1;
-    private RackIdControl deviceName1;
+    private RackIdControl rackIdControl;
     private FdtTextControl fdtTxtCntrlDeviceName;
     private FdtTextControl fdtTxtCntrlSlotNumber;
     private FdtTextControl fdtTxtCntrlLongTag;
@@ -65,7 +65,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
         this.fdtTxtCntrlCmdPreamble = new MmSoftware.DtmManager.DtmUi.WinFormsControls.FdtTextControl();
         this.fdtTxtCntrlMnfNo = new MmSoftware.DtmManager.DtmUi.WinFormsControls.FdtTextControl();
         this.groupBox1 = new System.Windows.Forms.GroupBox();
-        this.deviceName1 = new Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl.RackIdControl();
+        this.rackIdControl = new Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl.RackIdControl();
         this.fdtTxtCntrlSlotNumber = new MmSoftware.DtmManager.DtmUi.WinFormsControls.FdtTextControl();
         this.fdtTxtCntrlDeviceName = new MmSoftware.DtmManager.DtmUi.WinFormsControls.FdtTextControl();
         this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -261,20 +261,20 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
         this.groupBox1.AccessibleName = null;
         resources.ApplyResources(this.groupBox1, "groupBox1");
         this.groupBox1.BackgroundImage = null;
-        this.groupBox1.Controls.Add(this.deviceName1);
+        this.groupBox1.Controls.Add(this.rackIdControl);
         this.groupBox1.Controls.Add(this.fdtTxtCntrlSlotNumber);
         this.groupBox1.Controls.Add(this.fdtTxtCntrlDeviceName);
         this.groupBox1.Name = "groupBox1";
         this.groupBox1.TabStop = false;
-        this.deviceName1.AccessibleDescription = null;
-        this.deviceName1.AccessibleName = null;
-        resources.ApplyResources(this.deviceName1, "deviceName1");
-        this.deviceName1.BackColor = System.Drawing.Color.White;
-        this.deviceName1.BackgroundImage = null;
-        this.deviceName1.Font = null;
-        this.deviceName1.IsInitialized = false;
-        this.deviceName1.Name = "deviceName1";
-        this.deviceName1.Enabled = true;
+        this.rackIdControl.AccessibleDescription = null;
+        this.rackIdControl.AccessibleName = null;
+        resources.ApplyResources(this.rackIdControl, "rackIdControl");
+        this.rackIdControl.BackColor = System.Drawing.Color.White;
+        this.rackIdControl.BackgroundImage = null;
+        this.rackIdControl.Font = null;
+        this.rackIdControl.IsInitialized = false;
+        this.rackIdControl.Name = "rackIdControl";
+        this.rackIdControl.Enabled = true;
         this.fdtTxtCntrlSlotNumber.AccessibleDescription = null;
         this.fdtTxtCntrlSlotNumber.AccessibleName = null;
         resources.ApplyResources(this.fdtTxtCntrlSlotNumber, "fdtTxtCntrlSlotNumber");
@@ -392,7 +392,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
                     }
 					else if (controlViewModel.Tag == "TAG_RackId")
 					{
-						this.deviceName1.ReleaseViewModelElement();
+						this.rackIdControl.ReleaseViewModelElement();
 					}
                     else if (controlViewModel.Tag == "TAG_DiagManufactoryNumber")
                     {
@@ -450,7 +450,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
         }
 
         this.fdtTxtCntrlSlotNumber.Enabled = !viewModelElement.IsRackAndSlotInfoDisabled;
-        this.deviceName1.Enabled = !viewModelElement.IsRackAndSlotInfoDisabled;
+        this.rackIdControl.Enabled = !viewModelElement.IsRackAndSlotInfoDisabled;
 
         this.ReleaseViewModelElement();
         
@@ -524,7 +524,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
                     if (ViewModelElement.IsRackAndSlotInfoDisabled)
                     {
                         this.fdtTxtCntrlSlotNumber.Enabled = false;
-                        this.deviceName1.Enabled = false;
+                        this.rackIdControl.Enabled = false;
                     }
                     else
                     {
@@ -536,7 +536,7 @@ public class DeviceInfoControl : ApplicationView, IDtmUiArea<DeviceInfoControlVi
                 }
 				else if (controlViewModel.Tag == "TAG_RackId")
 				{
-					this.deviceName1.AttachViewModelElement(controlViewModel as RackIdControlViewModel);
+					this.rackIdControl.AttachViewModelElement(controlViewModel as RackIdControlViewModel);
 				}
                 else if (controlViewModel.Tag == "TAG_DiagManufactoryNumber")
                 {

@@ -140,8 +140,8 @@ namespace Mx80HARTGatewayGUI.Views
         {
             this.securityGrid.SuspendLayout();
             // A null or empty name is handled as the full-refresh case.
-            bool propertyChanged = string.IsNullOrEmpty(propertyName);
-            if (propertyChanged)
+            bool updateAll = string.IsNullOrEmpty(propertyName);
+            if (updateAll)
             {
                 if (!this._layoutInitialized)
                 {
@@ -154,8 +154,8 @@ namespace Mx80HARTGatewayGUI.Views
             }
             else if (propertyName.Equals("Enabled"))
             {
-                bool bStatus = !ViewModelElement.Enabled;
-                EnableGrid(bStatus);
+                bool readOnly = !ViewModelElement.Enabled;
+                EnableGrid(readOnly);
             }
             else if (propertyName.Equals("Value") && !string.IsNullOrEmpty(ViewModelElement.Value))
             {
@@ -244,17 +244,17 @@ namespace Mx80HARTGatewayGUI.Views
         }
 
         /// <summary>
-        /// bStatus true means read-only: the grid is disabled and every row is marked read-only.
+        /// readOnly true disables the grid and marks every row read-only.
         /// </summary>
-        private void EnableGrid(bool bStatus)
+        private void EnableGrid(bool readOnly)
         {
-            securityGrid.Enabled = !bStatus;
+            securityGrid.Enabled = !readOnly;
 
             foreach (SecurityGridEntryViewModel viewModel in _childViewModels)
             {
                 try
                 {
-                    viewModel.IsReadOnly = bStatus;
+                    viewModel.IsReadOnly = readOnly;
                 }
                 catch (Exception ex)
                 {
@@ -316,7 +316,7 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                     else
                     {
-                        securityNode = new SecurityGridEntry(securityGrid).AddTo((TreeGridNode)(rootNode as SecurityGridEntry));
+                        securityNode = new SecurityGridEntry(securityGrid).AddTo(rootNode as SecurityGridEntry);
                     }
                     securityNode.AttachViewModelElement(viewModel);
                     // Added before recursing, so parents come before their children in the list.

@@ -93,25 +93,25 @@ namespace Mx80HARTGatewayGUI.Views
             try
             {
                 string valueAsXml;
-                using (StringWriter memoryStream = new StringWriter())
+                using (StringWriter stringWriter = new StringWriter())
                 {
-                    using (XmlWriter xmlWriter = XmlWriter.Create(memoryStream))
+                    using (XmlWriter xmlWriter = XmlWriter.Create(stringWriter))
                     {
                         // One clear document with a Par per row; the writer closes it when it is
                         // disposed.
                         xmlWriter.WriteStartElement("SecurityGridClearRowID");
-                        foreach (var instrStatusEntryTemplateViewModel in viewModels)
+                        foreach (var rowViewModel in viewModels)
                         {
                             xmlWriter.WriteStartElement("Par");
                             // The id joins the fixed prefix with the row's ParamIndex, so
                             // ParamIndex 3 gives "P_SecurityItem_3".
-                            xmlWriter.WriteAttributeString("Id", "P_SecurityItem_" + instrStatusEntryTemplateViewModel.ParamIndex);
+                            xmlWriter.WriteAttributeString("Id", "P_SecurityItem_" + rowViewModel.ParamIndex);
                             xmlWriter.WriteEndElement();
                         }
                     }
                     // The string is read after the writer's using block ends, because disposal is
                     // what flushes the XML into the StringWriter.
-                    valueAsXml = memoryStream.ToString();
+                    valueAsXml = stringWriter.ToString();
                 }
                 // The reset request travels through the ordinary string value path, so anything
                 // observing Value sees it.

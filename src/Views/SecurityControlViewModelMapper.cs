@@ -16,7 +16,7 @@ namespace Mx80HARTGatewayGUI.Views
          set;
       }
 
-      public bool Isinitialized
+      public bool IsInitialized
       {
          get; set;
       }
@@ -32,10 +32,10 @@ namespace Mx80HARTGatewayGUI.Views
       {
          // Only the first data mapping is kept as InitialXml, so later refreshes are compared
          // against the first value loaded.
-         if(!Isinitialized)
+         if(!IsInitialized)
          {
             InitialXml = controlDataInfo.Value;
-            Isinitialized = true;
+            IsInitialized = true;
          }
          base.MapControlData(controlDataInfo, controlViewModel);
          // Modified is copied only when present in the data; otherwise the view model keeps its

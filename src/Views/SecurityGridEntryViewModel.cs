@@ -13,7 +13,7 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 namespace Mx80HARTGatewayGUI.Views
 {
     /// <summary>
-    /// Viemodel for a SecurityGridEntry. Handles a single entry in the 
+    /// View model for a SecurityGridEntry. Handles a single entry in the 
     /// special parameter grid of the DTMLongParameter.
     /// </summary>
     public class SecurityGridEntryViewModel : TypedParameterControlViewModel<string>
@@ -249,15 +249,15 @@ namespace Mx80HARTGatewayGUI.Views
             return null;
         }
 
-        public bool Validate(string ipAddr, string subnetAddr, bool IsSubnetMaskEnabled)
+        public bool Validate(string ipAddr, string subnetAddr, bool isSubnetMaskEnabled)
         {
-            bool securityGridVaild = true;
-            IPAddress ipdummy = null;
+            bool securityGridValid = true;
+            IPAddress parsedAddress = null;
             bool isIP;
-            bool isVaildIP;
+            bool isValidIP;
             IPAddress addr;
             IPAddress subnetAddress;
-            if (!IsSubnetMaskEnabled)
+            if (!isSubnetMaskEnabled)
             {
                 // With the subnet disabled, an empty address counts as valid.
                 if (!ipAddr.Equals(""))
@@ -266,15 +266,15 @@ namespace Mx80HARTGatewayGUI.Views
                     // valid.
                     if (ipAddr.Equals("..."))
                     {
-                        securityGridVaild = true;
+                        securityGridValid = true;
                     }
                     else
                     {
                         // Only an IPv4 address counts; the checks below read its 32 bits.
-                        isIP = IPAddress.TryParse(ipAddr, out ipdummy) && ipdummy.AddressFamily == AddressFamily.InterNetwork;
+                        isIP = IPAddress.TryParse(ipAddr, out parsedAddress) && parsedAddress.AddressFamily == AddressFamily.InterNetwork;
                         if (!isIP)
                         {
-                            securityGridVaild = false;
+                            securityGridValid = false;
                         }
                         else
                         {
@@ -282,7 +282,7 @@ namespace Mx80HARTGatewayGUI.Views
                             // Address holds the octets in network order read as a little-endian
                             // integer, so the low byte is the first octet; the helpers below rely
                             // on this layout.
-                            securityGridVaild = IsValidateIPAddressOnly((UInt32)addr.Address);
+                            securityGridValid = IsValidateIPAddressOnly((UInt32)addr.Address);
                         }
                     }
                 }
@@ -295,29 +295,29 @@ namespace Mx80HARTGatewayGUI.Views
                 {
                     if (ipAddr.Equals("...") || subnetAddr.Equals("..."))
                     {
-                        securityGridVaild = true;
+                        securityGridValid = true;
                     }
                     else
                     {
-                        IPAddress dummy1 = null;
-                        isVaildIP = IPAddress.TryParse(ipAddr, out dummy1) && dummy1.AddressFamily == AddressFamily.InterNetwork;
-                        IPAddress dummy2 = null;
-                        bool isValidsubnet = IPAddress.TryParse(subnetAddr, out dummy2) && dummy2.AddressFamily == AddressFamily.InterNetwork;
-                        if (!isVaildIP || !isValidsubnet)
+                        IPAddress parsedIpAddress = null;
+                        isValidIP = IPAddress.TryParse(ipAddr, out parsedIpAddress) && parsedIpAddress.AddressFamily == AddressFamily.InterNetwork;
+                        IPAddress parsedSubnetMask = null;
+                        bool isValidSubnet = IPAddress.TryParse(subnetAddr, out parsedSubnetMask) && parsedSubnetMask.AddressFamily == AddressFamily.InterNetwork;
+                        if (!isValidIP || !isValidSubnet)
                         {
-                            securityGridVaild = false;
+                            securityGridValid = false;
                         }
                         else
                         {
                             addr = IPAddress.Parse(ipAddr);
                             subnetAddress = IPAddress.Parse(subnetAddr);
-                            securityGridVaild = IsValidAddress((UInt32)addr.Address, (UInt32)subnetAddress.Address);
+                            securityGridValid = IsValidAddress((UInt32)addr.Address, (UInt32)subnetAddress.Address);
                         }
                     }
                 }
                 else
                 {
-                    securityGridVaild = false;
+                    securityGridValid = false;
                 }
             }
             // ErrorCounter tracks how many rows are in error; it rises only when a row enters the
@@ -326,7 +326,7 @@ namespace Mx80HARTGatewayGUI.Views
             var securityControlViewModel = this.Parent as SecurityControlViewModel;
             if (securityControlViewModel != null)
             {
-                if (securityGridVaild == false)
+                if (securityGridValid == false)
                 {
                     if (State != ParameterState.Error)
                     {
@@ -346,35 +346,35 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                 }
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         private bool IsLoopbackAddress(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             octet1 = (byte)ipAddress;
-            securityGridVaild = (octet1 == 127);
-            return securityGridVaild;
+            securityGridValid = (octet1 == 127);
+            return securityGridValid;
         }
 
 
         private bool IsValidAddressRange(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             // Zero passes this check, so an all-zero address is not rejected by the range test.
             if (0 != ipAddress)
             {
                 octet1 = (byte)ipAddress;
-                securityGridVaild = (((octet1 >= 1) && (octet1 <= 223)) ? true : false);
+                securityGridValid = (((octet1 >= 1) && (octet1 <= 223)) ? true : false);
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         private bool IsIPv4LinkLocalAddress(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             byte octet2 = 0;
 
@@ -384,15 +384,15 @@ namespace Mx80HARTGatewayGUI.Views
             // Returns false for 169.254.x.x, so a false result means the address is rejected.
             if ((octet1 == 169) && (octet2 == 254))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
 
-        private bool IsBroadCastAddress(UInt32 ipAddress, UInt32 isubnetAddress)
+        private bool IsBroadCastAddress(UInt32 ipAddress, UInt32 subnetAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             byte octet2 = 0;
             byte octet3 = 0;
@@ -407,39 +407,39 @@ namespace Mx80HARTGatewayGUI.Views
                 octet3 == 255 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 172 &&
                 octet2 == 10 &&
                 octet3 == 255 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 192 &&
                 octet2 == 168 &&
                 octet3 == 1 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else
             {
-                UInt32 broadCast = GetBroadcastAddress(ipAddress, isubnetAddress);
+                UInt32 broadCast = GetBroadcastAddress(ipAddress, subnetAddress);
                 // The broadcast value is in host order, so the address is converted before
                 // comparing.
                 UInt32 hostip = (UInt32)System.Net.IPAddress.NetworkToHostOrder((int)ipAddress);
                 if (broadCast == hostip)
                 {
-                    securityGridVaild = false;
+                    securityGridValid = false;
                 }
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         private bool IsNetworkAddress(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             byte octet2 = 0;
             byte octet3 = 0;
@@ -455,28 +455,28 @@ namespace Mx80HARTGatewayGUI.Views
                 octet3 == 0 &&
                 octet4 == 0)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 172 &&
                 octet2 == 10 &&
                 octet3 == 0 &&
                 octet4 == 0)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 192 &&
                 octet2 == 168 &&
                 octet3 == 1 &&
                 octet4 == 0)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         private bool IsValidSubnetMask(UInt32 subnetMask)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             // The mask is converted to host order so its bits run from the highest bit down.
             UInt32 cleanMask = (UInt32)System.Net.IPAddress.NetworkToHostOrder((int)subnetMask);
             int leadingOnes = 0;
@@ -499,21 +499,21 @@ namespace Mx80HARTGatewayGUI.Views
             }
             if (leadingOnes + trailingZeros < 32)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            if (securityGridVaild == true)
+            if (securityGridValid == true)
             {
                 // Masks of /31, /32 and /0 are refused.
                 if ((0xFFFFFFFF == cleanMask) || (0xFFFFFFFE == cleanMask))
                 {
-                    securityGridVaild = false;
+                    securityGridValid = false;
                 }
                 else if (0 == cleanMask)
                 {
-                    securityGridVaild = false;
+                    securityGridValid = false;
                 }
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
         /// <summary>
         /// Returns the network part in host order.
@@ -535,14 +535,14 @@ namespace Mx80HARTGatewayGUI.Views
         }
         private bool IsSubnetAddress(UInt32 ipAddress, UInt32 subnetAddress)
         {
-            bool securityGridVaild = true;
-            UInt32 subnetAddt = GetSubnetAddress(ipAddress, subnetAddress);
+            bool securityGridValid = true;
+            UInt32 subnetAddr = GetSubnetAddress(ipAddress, subnetAddress);
             UInt32 hostip = (UInt32)System.Net.IPAddress.NetworkToHostOrder((int)ipAddress);
-            if (subnetAddt == hostip)
+            if (subnetAddr == hostip)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         /// <summary>
@@ -551,28 +551,28 @@ namespace Mx80HARTGatewayGUI.Views
         /// </summary>
         private bool IsValidAddress(UInt32 ipAddress, UInt32 subnetAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             if (IsLoopbackAddress(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (!IsValidAddressRange(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (!IsIPv4LinkLocalAddress(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (!IsValidSubnetMask(subnetAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
         private bool IsBroadCastAddressIPCheck(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             byte octet1 = 0;
             byte octet2 = 0;
             byte octet3 = 0;
@@ -587,41 +587,41 @@ namespace Mx80HARTGatewayGUI.Views
                 octet3 == 255 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 172 &&
                 octet2 == 10 &&
                 octet3 == 255 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (octet1 == 192 &&
                 octet2 == 168 &&
                 octet3 == 1 &&
                 octet4 == 255)
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
 
         private bool IsValidateIPAddressOnly(UInt32 ipAddress)
         {
-            bool securityGridVaild = true;
+            bool securityGridValid = true;
             if (IsLoopbackAddress(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (!IsValidAddressRange(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
             else if (!IsIPv4LinkLocalAddress(ipAddress))
             {
-                securityGridVaild = false;
+                securityGridValid = false;
             }
-            return securityGridVaild;
+            return securityGridValid;
         }
     }
 }

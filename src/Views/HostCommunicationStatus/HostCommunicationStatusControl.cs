@@ -5,10 +5,7 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 using MmSoftware.DtmManager.DtmUi.WinFormsControls;
 using Mx80HARTGatewayGUI.DtmIntegration;
 using Mx80HARTGatewayGUI.Views;
-using System.Windows.Forms;
-using Mx80HARTGatewayGUI.DtmIntegration;
 using Mx80HARTGatewayGUI.DtmIntegration.XmlEntities;
-using Mx80HARTGatewayGUI.Views;
 
 namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
 {
@@ -22,7 +19,7 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
        /// Holds the view model of the reset counters button once it is attached; nothing else in
        /// this class reads it.
        /// </summary>
-       private ButtonControlViewModel _resetBntViewModel;
+       private ButtonControlViewModel _resetBtnViewModel;
 
         /// <summary>
         /// Gets the view model element that this UI element is attached to.
@@ -56,39 +53,39 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
                 this.ViewModelElement.PropertyChanged -= this.HandleViewModelPropertyChanged;
 
                 // Detach all the CVMs:
-                DtmUiViewModel eip = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
-                if (eip != null)
+                DtmUiViewModel dtmRootViewModel = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
+                if (dtmRootViewModel != null)
                 {
                     // The status area outlives this panel, so the handler added in
                     // AttachViewModelElement has to be removed here or the panel stays referenced
                     // and keeps getting connection changes.
-                    eip.StatusArea.PropertyChanged -= this.StatusAreaPropertyChanged;
+                    dtmRootViewModel.StatusArea.PropertyChanged -= this.StatusAreaPropertyChanged;
                 }
 
                 if (ViewModelElement.Controls != null)
                 {
-                    foreach (ControlViewModel controlviewModel in ViewModelElement.Controls)
+                    foreach (ControlViewModel controlViewModel in ViewModelElement.Controls)
                     {
                         // Child controls are released only for the tags present in the current
                         // Controls list, matching exactly what AttachControlViewModels attached.
-                        if (controlviewModel.Tag == "TAG_NoOfCmds")
+                        if (controlViewModel.Tag == "TAG_NoOfCmds")
                         {
                             this.fdtTxtCntrlNoCmds.ReleaseViewModelElement();
                         }
-                        if (controlviewModel.Tag == "TAG_NoOfReplies")
+                        if (controlViewModel.Tag == "TAG_NoOfReplies")
                         {
                             this.fdtTxtCntrlNoReplies.ReleaseViewModelElement();
                         }
 
-                        if (controlviewModel.Tag == "TAG_ONoOfBursts")
+                        if (controlViewModel.Tag == "TAG_ONoOfBursts")
                         {
                             this.fdtTxtCntrlONoBursts.ReleaseViewModelElement();
                         }
-                        if (controlviewModel.Tag == "TAG_ONoOfCmds")
+                        if (controlViewModel.Tag == "TAG_ONoOfCmds")
                         {
                             this.fdtTxtCntrlONoCmds.ReleaseViewModelElement();
                         }
-                        if (controlviewModel.Tag == "TAG_ResetCounters")
+                        if (controlViewModel.Tag == "TAG_ResetCounters")
                         {
                             this.fdtButtonControl.ReleaseViewModelElement();
                         }
@@ -149,14 +146,14 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
             // is bound before its enabled state is set.
             this.AttachControlViewModels();
             // subscribe to events of the plugin status area
-            DtmUiViewModel eip = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
-            if (eip != null)
+            DtmUiViewModel dtmRootViewModel = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
+            if (dtmRootViewModel != null)
             {
-                eip.StatusArea.PropertyChanged += new PropertyChangedEventHandler(this.StatusAreaPropertyChanged);
+                dtmRootViewModel.StatusArea.PropertyChanged += new PropertyChangedEventHandler(this.StatusAreaPropertyChanged);
                 // The current state is read once here because PropertyChanged only reports later
                 // changes; without this the button would keep its old state until the first
                 // connection change.
-                ConnectionState state = eip.StatusArea.ConnectionState;
+                ConnectionState state = dtmRootViewModel.StatusArea.ConnectionState;
 
                 // Disable the reset button if we're not connected to the device
                 if (state == ConnectionState.Online)
@@ -181,10 +178,10 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
         {
             // This assumes ViewModelElement is still set; it relies on ReleaseViewModelElement
             // removing this handler before the reference is cleared.
-            DtmUiViewModel eip = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
-            if (eip != null)
+            DtmUiViewModel dtmRootViewModel = this.ViewModelElement.Parent.Parent as DtmUiViewModel;
+            if (dtmRootViewModel != null)
             {
-                ConnectionState state = eip.StatusArea.ConnectionState;
+                ConnectionState state = dtmRootViewModel.StatusArea.ConnectionState;
 
                 // Disable the reset button if we're not connected to the device
                 if (state == ConnectionState.Online)
@@ -235,34 +232,34 @@ namespace Mx80HARTGatewayGUI.Views.HostCommunicationStatus
             fdtButtonControl.SetApplicationView(this);
             if (this.ViewModelElement.Controls != null)
             {
-                foreach (ControlViewModel controlviewModel in ViewModelElement.Controls)
+                foreach (ControlViewModel controlViewModel in ViewModelElement.Controls)
                 {
                     // The tags are matched by exact string; a tag that matches none of these
                     // leaves its control unbound.
-                    if (controlviewModel.Tag == "TAG_NoOfCmds")
+                    if (controlViewModel.Tag == "TAG_NoOfCmds")
                     {
-                        this.fdtTxtCntrlNoCmds.AttachViewModelElement(controlviewModel as TextControlViewModel);
+                        this.fdtTxtCntrlNoCmds.AttachViewModelElement(controlViewModel as TextControlViewModel);
                     }
-                    if (controlviewModel.Tag == "TAG_NoOfReplies")
+                    if (controlViewModel.Tag == "TAG_NoOfReplies")
                     {
-                        this.fdtTxtCntrlNoReplies.AttachViewModelElement(controlviewModel as TextControlViewModel);
+                        this.fdtTxtCntrlNoReplies.AttachViewModelElement(controlViewModel as TextControlViewModel);
 
                     }
 
-                    if (controlviewModel.Tag == "TAG_ONoOfBursts")
+                    if (controlViewModel.Tag == "TAG_ONoOfBursts")
                     {
-                        this.fdtTxtCntrlONoBursts.AttachViewModelElement(controlviewModel as TextControlViewModel);
+                        this.fdtTxtCntrlONoBursts.AttachViewModelElement(controlViewModel as TextControlViewModel);
                     }
-                    if (controlviewModel.Tag == "TAG_ONoOfCmds")
+                    if (controlViewModel.Tag == "TAG_ONoOfCmds")
                     {
-                        this.fdtTxtCntrlONoCmds.AttachViewModelElement(controlviewModel as TextControlViewModel);
+                        this.fdtTxtCntrlONoCmds.AttachViewModelElement(controlViewModel as TextControlViewModel);
                     }
-                    if (controlviewModel.Tag == "TAG_ResetCounters")
+                    if (controlViewModel.Tag == "TAG_ResetCounters")
                     {
-                        this.fdtButtonControl.AttachViewModelElement(controlviewModel as ButtonControlViewModel);
+                        this.fdtButtonControl.AttachViewModelElement(controlViewModel as ButtonControlViewModel);
                         // If the tagged entry is not a ButtonControlViewModel, the cast yields
                         // null and both the button binding and this field get null.
-                        _resetBntViewModel = controlviewModel as ButtonControlViewModel;
+                        _resetBtnViewModel = controlViewModel as ButtonControlViewModel;
                     }
 
                 }

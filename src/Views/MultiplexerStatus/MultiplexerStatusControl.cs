@@ -23,8 +23,8 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
         private FdtTextControl fdtTxtCntrlInstrOnInstLst;
         private FdtComboBoxControl fdtCmBoxCntrlScanCmd;
         private FdtComboBoxControl fdtCmBoxCntrlScanMode;
-        private FdtComboBoxControl fdtTxtCntrlSearchAlgo;
-        private FdtComboBoxControl fdtTxtCntrlGender;
+        private FdtComboBoxControl fdtCmBoxCntrlSearchAlgo;
+        private FdtComboBoxControl fdtCmBoxCntrlGender;
         private FdtTextControl fdtTxtCntrlCommRetryCnt;
         private FdtTextControl fdtTxtCntrlMxInstConn;
         private FdtTextControl fdtTxtCntrlBsyRetryCnt;
@@ -62,8 +62,8 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
             this.fdtTxtCntrlInstrOnInstLst = new FdtTextControl();
             this.fdtCmBoxCntrlScanCmd = new FdtComboBoxControl();
             this.fdtCmBoxCntrlScanMode = new FdtComboBoxControl();
-            this.fdtTxtCntrlSearchAlgo = new FdtComboBoxControl();
-            this.fdtTxtCntrlGender = new FdtComboBoxControl();
+            this.fdtCmBoxCntrlSearchAlgo = new FdtComboBoxControl();
+            this.fdtCmBoxCntrlGender = new FdtComboBoxControl();
             this.fdtTxtCntrlCommRetryCnt = new FdtTextControl();
             this.fdtTxtCntrlMxInstConn = new FdtTextControl();
             this.fdtTxtCntrlBsyRetryCnt = new FdtTextControl();
@@ -84,8 +84,8 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
             this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlInstrOnInstLst);
             this.deviceInfoGroupBox.Controls.Add(this.fdtCmBoxCntrlScanCmd);
             this.deviceInfoGroupBox.Controls.Add(this.fdtCmBoxCntrlScanMode);
-            this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlSearchAlgo);
-            this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlGender);
+            this.deviceInfoGroupBox.Controls.Add(this.fdtCmBoxCntrlSearchAlgo);
+            this.deviceInfoGroupBox.Controls.Add(this.fdtCmBoxCntrlGender);
             this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlCommRetryCnt);
             this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlMxInstConn);
             this.deviceInfoGroupBox.Controls.Add(this.fdtTxtCntrlBsyRetryCnt);
@@ -129,27 +129,27 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
             this.fdtCmBoxCntrlScanMode.Name = "fdtCmBoxCntrlScanMode";
             this.fdtCmBoxCntrlScanMode.Tooltip = null;
             // 
-            // fdtTxtCntrlSearchAlgo
+            // fdtCmBoxCntrlSearchAlgo
             // 
-            this.fdtTxtCntrlSearchAlgo.AccessibleDescription = null;
-            this.fdtTxtCntrlSearchAlgo.AccessibleName = null;
-            resources.ApplyResources(this.fdtTxtCntrlSearchAlgo, "fdtTxtCntrlSearchAlgo");
-            this.fdtTxtCntrlSearchAlgo.BackgroundImage = null;
-            this.fdtTxtCntrlSearchAlgo.Font = null;
-            this.fdtTxtCntrlSearchAlgo.LabelLines = 1;
-            this.fdtTxtCntrlSearchAlgo.Name = "fdtTxtCntrlSearchAlgo";
-            this.fdtTxtCntrlSearchAlgo.Tooltip = null;
+            this.fdtCmBoxCntrlSearchAlgo.AccessibleDescription = null;
+            this.fdtCmBoxCntrlSearchAlgo.AccessibleName = null;
+            resources.ApplyResources(this.fdtCmBoxCntrlSearchAlgo, "fdtCmBoxCntrlSearchAlgo");
+            this.fdtCmBoxCntrlSearchAlgo.BackgroundImage = null;
+            this.fdtCmBoxCntrlSearchAlgo.Font = null;
+            this.fdtCmBoxCntrlSearchAlgo.LabelLines = 1;
+            this.fdtCmBoxCntrlSearchAlgo.Name = "fdtCmBoxCntrlSearchAlgo";
+            this.fdtCmBoxCntrlSearchAlgo.Tooltip = null;
             // 
-            // fdtTxtCntrlGender
+            // fdtCmBoxCntrlGender
             // 
-            this.fdtTxtCntrlGender.AccessibleDescription = null;
-            this.fdtTxtCntrlGender.AccessibleName = null;
-            resources.ApplyResources(this.fdtTxtCntrlGender, "fdtTxtCntrlGender");
-            this.fdtTxtCntrlGender.BackgroundImage = null;
-            this.fdtTxtCntrlGender.Font = null;
-            this.fdtTxtCntrlGender.LabelLines = 1;
-            this.fdtTxtCntrlGender.Name = "fdtTxtCntrlGender";
-            this.fdtTxtCntrlGender.Tooltip = null;
+            this.fdtCmBoxCntrlGender.AccessibleDescription = null;
+            this.fdtCmBoxCntrlGender.AccessibleName = null;
+            resources.ApplyResources(this.fdtCmBoxCntrlGender, "fdtCmBoxCntrlGender");
+            this.fdtCmBoxCntrlGender.BackgroundImage = null;
+            this.fdtCmBoxCntrlGender.Font = null;
+            this.fdtCmBoxCntrlGender.LabelLines = 1;
+            this.fdtCmBoxCntrlGender.Name = "fdtCmBoxCntrlGender";
+            this.fdtCmBoxCntrlGender.Tooltip = null;
             // 
             // fdtTxtCntrlCommRetryCnt
             // 
@@ -319,9 +319,9 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
                         
                          
                          if (control.Tag == "TAG_Gender")
-                             fdtTxtCntrlGender.ReleaseViewModelElement();
+                             fdtCmBoxCntrlGender.ReleaseViewModelElement();
                          else if (control.Tag == "TAG_SearchAlgo")
-                             fdtTxtCntrlSearchAlgo.ReleaseViewModelElement();
+                             fdtCmBoxCntrlSearchAlgo.ReleaseViewModelElement();
                          else if (control.Tag == "TAG_ScanCmd")
                              fdtCmBoxCntrlScanCmd.ReleaseViewModelElement();
                          else if (control.Tag == "TAG_ScanMode")
@@ -430,9 +430,9 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
                 fdtCmBoxCntrlScanMode.SetApplicationView(this);
                 fdtTxtCntrlBsyRetryCnt.SetApplicationView(this);
                 fdtTxtCntrlCommRetryCnt.SetApplicationView(this);                
-                fdtTxtCntrlGender.SetApplicationView(this);                     
+                fdtCmBoxCntrlGender.SetApplicationView(this);                     
                 fdtTxtCntrlMxInstConn.SetApplicationView(this);                 
-                fdtTxtCntrlSearchAlgo.SetApplicationView(this);                 
+                fdtCmBoxCntrlSearchAlgo.SetApplicationView(this);                 
                 fdtTxtCntrlInstrOnInstLst.SetApplicationView(this);                  
 
             
@@ -452,9 +452,9 @@ namespace Mx80HARTGatewayGUI.Views.MultiplexerStatus
                         // A view model whose runtime type does not match becomes null through "as"
                         // and is passed on as null.
                         if (control.Tag == "TAG_Gender")
-                            fdtTxtCntrlGender.AttachViewModelElement(control as ComboBoxControlViewModel);
+                            fdtCmBoxCntrlGender.AttachViewModelElement(control as ComboBoxControlViewModel);
                         else if (control.Tag == "TAG_SearchAlgo")
-                            fdtTxtCntrlSearchAlgo.AttachViewModelElement(control as ComboBoxControlViewModel);
+                            fdtCmBoxCntrlSearchAlgo.AttachViewModelElement(control as ComboBoxControlViewModel);
                         else if (control.Tag == "TAG_ScanCmd")
                             fdtCmBoxCntrlScanCmd.AttachViewModelElement(control as ComboBoxControlViewModel);
                         else if (control.Tag == "TAG_ScanMode")

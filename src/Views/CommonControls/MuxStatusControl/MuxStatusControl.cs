@@ -89,8 +89,7 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
         {
                 int status;
                 // If the value does not parse as an integer, the lights keep their previous state.
-                bool ret = Int32.TryParse(ViewModelElement.XmlValueAttribute, out status);
-                if (ret)
+                if (Int32.TryParse(ViewModelElement.XmlValueAttribute, out status))
                 {
                     // Values above one byte make all lights gray. Only bits 7 to 4 are shown, so
                     // 0xA0 gives Malfunction red, Config Changed green, Cold Start red and More
@@ -98,20 +97,16 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
                     if (status <= 0xFF)
                     {
                         // Device Malfunction - Bit 7
-                        int tmp = status & 0x80;
-                        cPicBoxDeviceMal.SetImageToPictureBox(tmp == 0x80 ? _legendRed : _legendGreen);
+                        cPicBoxDeviceMal.SetImageToPictureBox((status & 0x80) == 0x80 ? _legendRed : _legendGreen);
 
                         // Configuration Changed - Bit 6
-                        tmp = status & 0x40;
-                        cPicBoxConfigChanged.SetImageToPictureBox(tmp == 0x40 ? _legendRed : _legendGreen);
+                        cPicBoxConfigChanged.SetImageToPictureBox((status & 0x40) == 0x40 ? _legendRed : _legendGreen);
 
                         // Device Cold Start - Bit 5 
-                        tmp = status & 0x20;
-                        cPicBoxColdStart.SetImageToPictureBox(tmp == 0x20 ? _legendRed : _legendGreen);
+                        cPicBoxColdStart.SetImageToPictureBox((status & 0x20) == 0x20 ? _legendRed : _legendGreen);
 
                         // More Status Available - Bit 4
-                        tmp = status & 0x10;
-                        cPicBoxMoreStatusAvail.SetImageToPictureBox(tmp == 0x10 ? _legendRed : _legendGreen);
+                        cPicBoxMoreStatusAvail.SetImageToPictureBox((status & 0x10) == 0x10 ? _legendRed : _legendGreen);
                     }
                     else
                     {

@@ -14,13 +14,13 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
     {
         public override MuxStatusControlViewModel CreateViewModel(MuxStatusXmlEntity layoutInfo)
         {
-            MuxStatusControlViewModel baseViewModel = new MuxStatusControlViewModel();
-            MapLayoutAttributes(baseViewModel, layoutInfo);
+            MuxStatusControlViewModel viewModel = new MuxStatusControlViewModel();
+            MapLayoutAttributes(viewModel, layoutInfo);
 
             // The layout's status XML is only the initial value; MapControlData replaces it
             // whenever control data arrives.
-            baseViewModel.XmlValueAttribute = layoutInfo.MuxStatusXml;
-            return baseViewModel;
+            viewModel.XmlValueAttribute = layoutInfo.MuxStatusXml;
+            return viewModel;
         }
         #endregion
 

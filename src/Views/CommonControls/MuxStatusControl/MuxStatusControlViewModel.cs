@@ -84,14 +84,14 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.MuxStatusControl
         {
             try
             {
-                using (var sww = new StringWriter())
+                using (var stringWriter = new StringWriter())
                 {
-                    using (XmlWriter writer = XmlWriter.Create(sww))
+                    using (XmlWriter writer = XmlWriter.Create(stringWriter))
                     {
                     }
                     // The writer is disposed before reading, so everything it wrote is flushed
                     // into the string.
-                    return sww.ToString();
+                    return stringWriter.ToString();
                 }
             }
             catch (Exception e)

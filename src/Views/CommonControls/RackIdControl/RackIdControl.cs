@@ -234,13 +234,13 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl
             }
             if (string.IsNullOrEmpty(propertyName) || propertyName == "Enabled")
             {
-                // bStatus means "disable": true when the control is disabled or read-only.
-                bool bStatus = !ViewModelElement.Enabled || ViewModelElement.ReadOnly;
-                BothControlEnable(bStatus);
+                // True when the control is disabled or read-only.
+                bool disabled = !ViewModelElement.Enabled || ViewModelElement.ReadOnly;
+                BothControlEnable(disabled);
             }
         }
 
-        private void UpdateUI(bool bStatus)
+        private void UpdateUI(bool modified)
         {
             if (!string.IsNullOrEmpty(_viewModel.Label) && _viewModel.Label.Equals("Rack ID"))
             {
@@ -250,7 +250,7 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl
             // Setting Value fires ValueChanged, which only stores CraValue: the value is the view
             // model's own. A CraValue outside 0..159 makes NumericUpDown throw.
             nmUpDownCra.Value = _viewModel.CraValue;
-            SetDirtyStatus(bStatus);
+            SetDirtyStatus(modified);
         }
 
         private void NmUpDownCraValueChanged(object sender, EventArgs e)
@@ -274,10 +274,10 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl
             nmUpDownCra.ReadOnly = !status;
         }
 
-        private void BothControlEnable(bool bStatus)
+        private void BothControlEnable(bool disabled)
         {
-            cbRackId.Enabled = !bStatus;
-            if (!bStatus)
+            cbRackId.Enabled = !disabled;
+            if (!disabled)
             {
                 // Assumes an item is selected; a RackId not in the list leaves SelectedItem null
                 // and this call throws.

@@ -81,19 +81,19 @@ namespace Mx80HARTGatewayGUI.Views.CommonControls.RackIdControl
 
                         if (RackIdAttribute.Equals("CRA"))
                         {
-                            var debug = CraValue.ToString(CultureInfo.InvariantCulture);
+                            var craDigits = CraValue.ToString(CultureInfo.InvariantCulture);
                             // Pads to three digits after "C": 5 gives "C005", 42 gives "C042", 123
                             // gives "C123". Four or more digits, or a negative value of three or
                             // more characters, write no Val at all.
-                            if (debug.Length == 1)
+                            if (craDigits.Length == 1)
                             {
                                 xmlWriter.WriteAttributeString("Val", "C00" + CraValue.ToString(CultureInfo.InvariantCulture));
                             }
-                            else if (debug.Length == 2)
+                            else if (craDigits.Length == 2)
                             {
                                 xmlWriter.WriteAttributeString("Val", "C0" + CraValue.ToString(CultureInfo.InvariantCulture));
                             }
-                            else if (debug.Length == 3)
+                            else if (craDigits.Length == 3)
                             {
                                 xmlWriter.WriteAttributeString("Val", "C" + CraValue.ToString(CultureInfo.InvariantCulture));
                             }
