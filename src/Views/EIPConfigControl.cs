@@ -138,9 +138,9 @@ namespace Mx80HARTGatewayGUI.Views
 
                 if (doc.DocumentElement != null)
                 {
-                    foreach (var user in doc.DocumentElement.ChildNodes)
+                    foreach (var child in doc.DocumentElement.ChildNodes)
                     {
-                        var node = user as XmlNode;
+                        var node = child as XmlNode;
                         if (node != null && node.Name == "Par")
                         {
                             // Every entry is compared with every "Par" element, so the cost is
@@ -261,7 +261,7 @@ namespace Mx80HARTGatewayGUI.Views
                         else
                         {
                             var rootNodeObj = rootNode as EIPConfigGridEntry;
-                            treeNode = new EIPConfigGridEntry((TreeGridView)eipConfigGrid).AddTo(rootNodeObj);
+                            treeNode = new EIPConfigGridEntry(eipConfigGrid).AddTo(rootNodeObj);
                         }
 
                         treeNode.AttachViewModelElement(entryModel);
@@ -283,7 +283,7 @@ namespace Mx80HARTGatewayGUI.Views
 
                             // A "Param" directly under the root arrives with a TreeGridView as
                             // rootNode, so the cast to EIPConfigGridEntry yields null here.
-                            var childNode = new EIPConfigGridEntry((TreeGridView)eipConfigGrid).AddTo(rootNode as EIPConfigGridEntry);
+                            var childNode = new EIPConfigGridEntry(eipConfigGrid).AddTo(rootNode as EIPConfigGridEntry);
                             childNode.AttachViewModelElement(entryModel);
                             _childViewModels.Add(entryModel);
                         }

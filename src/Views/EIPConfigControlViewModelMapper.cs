@@ -21,7 +21,7 @@ namespace Mx80HARTGatewayGUI.Views
         /// Gets or sets the first control data value mapped by this instance.
         /// </summary>
         public string InitialXml{ get; set;}
-        public bool Isinitialized { get; set; }
+        public bool IsInitialized { get; set; }
 
         /// <summary>
         /// Creates the view model of the control.
@@ -52,10 +52,10 @@ namespace Mx80HARTGatewayGUI.Views
         public override void MapControlData(ControlDataInfo controlDataInfo, EIPConfigControlViewModel controlViewModel)
         {
             // Only the first data mapping is kept as InitialXml; later mappings do not replace it.
-            if (!Isinitialized)
+            if (!IsInitialized)
             {
                 InitialXml = controlDataInfo.Value;
-                Isinitialized = true;
+                IsInitialized = true;
             }
 
             base.MapControlData(controlDataInfo, controlViewModel);

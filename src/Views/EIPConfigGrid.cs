@@ -8,8 +8,8 @@ using System.Diagnostics.CodeAnalysis;
 namespace Mx80HARTGatewayGUI.Views
 {
     /// <summary>
-    /// Tree grid that lists the gateway's instruments; column layout and styling come from
-    /// InitializeComponent, the rows are InstrStatusGridEntry nodes.
+    /// Tree grid of the EtherNet/IP connection parameters; column layout and styling come from
+    /// InitializeComponent, the rows are EIPConfigGridEntry nodes.
     /// </summary>
     public class EIPConfigGrid : TreeGridView
     {

@@ -96,17 +96,17 @@ namespace Mx80HARTGatewayGUI.Views
                     ViewModelElement.ParamValue = (string)value;
                     // ParamValue is set before validation, so an invalid value still stays in the
                     // view model; only Modified or Valid records the outcome.
-                    bool bRet = ViewModelElement.Validate(entry.ViewModelElement.Tag, (string)value);
+                    bool valid = ViewModelElement.Validate(entry.ViewModelElement.Tag, (string)value);
                         
-                    if (bRet)
+                    if (valid)
                     {
-                        ((ParameterControlViewModel)ViewModelElement).Modified = true;
+                        ViewModelElement.Modified = true;
                         entry.Cells[ColStatusIndex].ToolTipText = string.Empty;
-                        ((ParameterControlViewModel)ViewModelElement).ApplyValueFromString((string)value);
+                        ViewModelElement.ApplyValueFromString((string)value);
                     }
                     else
                     {
-                        ((ParameterControlViewModel)ViewModelElement).Valid = false;
+                        ViewModelElement.Valid = false;
                         entry.Cells[ColStatusIndex].ToolTipText = Properties.Resources.RPIValidationError;
                     }
                 }
@@ -363,7 +363,7 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                     // The status icon comes from the view model's State, so it is refreshed on
                     // every property change except "Parent".
-                    Cells[ColStatusIndex].Value = GetStateIcon(((ParameterControlViewModel)ViewModelElement).State);
+                    Cells[ColStatusIndex].Value = GetStateIcon(ViewModelElement.State);
                 }
                 catch (Exception ex)
                 {

@@ -40,19 +40,19 @@ namespace Mx80HARTGatewayGUI.Views
 	}
 
 	/// <summary>
-	/// One instance of this mapper serves every IOMapping control, so InitialXml and Isinitialized
+	/// One instance of this mapper serves every IOMapping control, so InitialXml and IsInitialized
 	/// are shared and not kept per view model.
 	/// </summary>
 	public class IOMappingControlViewModelMapper : ViewModelControlMapper<IOMappingControlXmlEntity, DtmIntegration.XmlEntities.ControlDataInfo, IOMappingControlViewModel>
 	{
 		public string InitialXml { set; get; }
-		public bool Isinitialized { get; set; }
+		public bool IsInitialized { get; set; }
 		
 		public override IOMappingControlViewModel CreateViewModel(IOMappingControlXmlEntity layoutInfo)
 		{
 			// Each new view model resets the flag, so the next MapControlData call takes a fresh
 			// baseline.
-			Isinitialized = false;
+			IsInitialized = false;
 			var controlViewModel = new IOMappingControlViewModel();
 
 			this.MapLayoutAttributes(controlViewModel, layoutInfo);
@@ -64,10 +64,10 @@ namespace Mx80HARTGatewayGUI.Views
 		{
 			// Only the first value after CreateViewModel is kept as the baseline. Later updates
 			// change Value but leave InitialXml as it is.
-			if (!Isinitialized)
+			if (!IsInitialized)
 			{
 				InitialXml = controlDataInfo.Value; //Keeping this initial Xml data to be compared with later for Modify Xml to be sent to DTM
-				Isinitialized = true;
+				IsInitialized = true;
 			}
 			
 			base.MapControlData(controlDataInfo, controlViewModel);

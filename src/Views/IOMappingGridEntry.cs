@@ -43,12 +43,10 @@ namespace Mx80HARTGatewayGUI.Views
 
         private const Int32 ColumnDataItemNameIndex = 0;
         /// <summary>
-        /// Column positions are fixed: 0 name, 1 status, 2 IO checkbox, 3 user label. The click
-        /// handlers use the literal 2 and the end-edit handler uses the literal 3 rather than these
-        /// constants.
+        /// Column positions are fixed: 0 name, 1 status, 2 IO checkbox, 3 user label.
         /// </summary>
         private const Int32 ColumnStatusIndex = 1;
-        private const Int32 ColmunIOIndex = 2;
+        private const Int32 ColumnIOIndex = 2;
         private const Int32 ColumnUserDefinedLabelIndex = 3;
 
         //--------
@@ -107,19 +105,19 @@ namespace Mx80HARTGatewayGUI.Views
             // All rows receive this event. Only the row whose view model Tag matches the current
             // node's Tag reacts, and only for the IO column of a writable element.
             IOMappingGridEntry currentNode = this.ParentTreeGrid.CurrentNode as IOMappingGridEntry;
-            if (ViewModelElement != null && !ViewModelElement.IsReadOnly && e.ColumnIndex == 2 && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag)
+            if (ViewModelElement != null && !ViewModelElement.IsReadOnly && e.ColumnIndex == ColumnIOIndex && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag)
             {
                 // EditedFormattedValue holds the pending checkbox state before it is committed to
                 // Value, so the click is reflected straight away. The cast to bool assumes a
                 // two-state checkbox.
-                Object obj = currentNode.Cells[2].EditedFormattedValue;
-                if (obj != null)
+                Object isChecked = currentNode.Cells[ColumnIOIndex].EditedFormattedValue;
+                if (isChecked != null)
                 {
-                    ViewModelElement.IOValue = (bool)obj;
+                    ViewModelElement.IOValue = (bool)isChecked;
                     ViewModelElement.Modified = true;
                     // The device model takes the mapping as an invariant-culture "1" or "0", so a
                     // checked box gives "1" and an unchecked box gives "0".
-                    ViewModelElement.ApplyValueFromString(((bool)obj ? 1 : 0).ToString(CultureInfo.InvariantCulture));
+                    ViewModelElement.ApplyValueFromString(((bool)isChecked ? 1 : 0).ToString(CultureInfo.InvariantCulture));
                 }
             }
         }
@@ -129,14 +127,14 @@ namespace Mx80HARTGatewayGUI.Views
             IOMappingGridEntry currentNode = this.ParentTreeGrid.CurrentNode as IOMappingGridEntry;
             // Same filter and write-back as the single click, so a fast double click still applies
             // the final checkbox state.
-            if (ViewModelElement != null && !ViewModelElement.IsReadOnly && e.ColumnIndex == 2 && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag)
+            if (ViewModelElement != null && !ViewModelElement.IsReadOnly && e.ColumnIndex == ColumnIOIndex && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag)
             {
-                Object obj = currentNode.Cells[2].EditedFormattedValue;
-                if (obj != null)
+                Object isChecked = currentNode.Cells[ColumnIOIndex].EditedFormattedValue;
+                if (isChecked != null)
                 {
-                    ViewModelElement.IOValue = (bool)obj;
+                    ViewModelElement.IOValue = (bool)isChecked;
                     ViewModelElement.Modified = true;
-                    ViewModelElement.ApplyValueFromString(((bool)obj ? 1 : 0).ToString(CultureInfo.InvariantCulture));
+                    ViewModelElement.ApplyValueFromString(((bool)isChecked ? 1 : 0).ToString(CultureInfo.InvariantCulture));
                 }
             }
         }
@@ -168,12 +166,12 @@ namespace Mx80HARTGatewayGUI.Views
             // Acts only for the row being edited and only when the label actually changed, so
             // ending an edit without a change does not mark the element Modified. A non-string
             // cell value is read as null.
-            if (ViewModelElement != null && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag && ViewModelElement.UserDefinedLabel != this.ParentTreeGrid.CurrentNode.Cells[3].Value as String)
+            if (ViewModelElement != null && currentNode != null && currentNode.ViewModelElement.Tag == this.ViewModelElement.Tag && ViewModelElement.UserDefinedLabel != this.ParentTreeGrid.CurrentNode.Cells[ColumnUserDefinedLabelIndex].Value as String)
             {
-                ViewModelElement.UserDefinedLabel = this.ParentTreeGrid.CurrentNode.Cells[3].Value as String;
+                ViewModelElement.UserDefinedLabel = this.ParentTreeGrid.CurrentNode.Cells[ColumnUserDefinedLabelIndex].Value as String;
                 ViewModelElement.Modified = true;
                 // The label is sent to the device model as the element's string value.
-                DispatchValue(this.ParentTreeGrid.CurrentNode.Cells[3].Value as String);
+                DispatchValue(this.ParentTreeGrid.CurrentNode.Cells[ColumnUserDefinedLabelIndex].Value as String);
             }
         }
 
@@ -412,15 +410,15 @@ namespace Mx80HARTGatewayGUI.Views
                             }
                         }
 
-                        this.Cells[ColmunIOIndex].Value = ViewModelElement.IOValue;
+                        this.Cells[ColumnIOIndex].Value = ViewModelElement.IOValue;
                         // A null label keeps the existing cell text rather than clearing it.
                         if (ViewModelElement.UserDefinedLabel != null)
                         {
                             this.Cells[ColumnUserDefinedLabelIndex].Value = ViewModelElement.UserDefinedLabel;
                         }
 
-                        this.Cells[ColmunIOIndex].ReadOnly = ViewModelElement.IsReadOnly;
-                        DataGridViewDisableCheckBoxCell disableCell = this.Cells[ColmunIOIndex] as DataGridViewDisableCheckBoxCell;
+                        this.Cells[ColumnIOIndex].ReadOnly = ViewModelElement.IsReadOnly;
+                        DataGridViewDisableCheckBoxCell disableCell = this.Cells[ColumnIOIndex] as DataGridViewDisableCheckBoxCell;
                         if (disableCell != null)
                         {
                             // Enabled is set equal to IsReadOnly, so a read-only element paints
@@ -429,15 +427,15 @@ namespace Mx80HARTGatewayGUI.Views
                             disableCell.ReadOnly = ViewModelElement.IsReadOnly;
                         }
                         // Apply style based on edit state of input controls
-                        if (this.Cells[ColmunIOIndex].ReadOnly)
+                        if (this.Cells[ColumnIOIndex].ReadOnly)
                         {
-                            this.Cells[ColmunIOIndex].Style.BackColor = SystemColors.Control;
-                            this.Cells[ColmunIOIndex].Style.ForeColor = Color.Gray;
+                            this.Cells[ColumnIOIndex].Style.BackColor = SystemColors.Control;
+                            this.Cells[ColumnIOIndex].Style.ForeColor = Color.Gray;
                         }
                         else
                         {
-                            this.Cells[ColmunIOIndex].Style.BackColor = SystemColors.Window;
-                            this.Cells[ColmunIOIndex].Style.ForeColor = Color.Black;
+                            this.Cells[ColumnIOIndex].Style.BackColor = SystemColors.Window;
+                            this.Cells[ColumnIOIndex].Style.ForeColor = Color.Black;
                         }
                         // Any exception during the refresh is only traced, so the row may be left
                         // partly updated.

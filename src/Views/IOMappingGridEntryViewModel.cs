@@ -10,7 +10,7 @@ using MmSoftware.DtmManager.DtmUi.ViewModel;
 namespace Mx80HARTGatewayGUI.Views
 {
     /// <summary>
-    /// Viemodel for a IOMappingGridEntry. Handles a single entry in the 
+    /// View model for a IOMappingGridEntry. Handles a single entry in the 
     /// special parameter grid of the DTMLongParameter.
     /// </summary>
     public class IOMappingGridEntryViewModel : TypedParameterControlViewModel<string>
@@ -194,9 +194,9 @@ namespace Mx80HARTGatewayGUI.Views
                 // On a serialization failure the parent's value and validity stay as they were.
                 if (!string.IsNullOrEmpty(exchangedBuffer))
                 {
-                    IOMappingControlViewModel IOMappingControlViewModel = this.Parent as IOMappingControlViewModel;
-                    IOMappingControlViewModel.ApplyValueFromString(exchangedBuffer);
-                    IOMappingControlViewModel.Valid = valid;
+                    IOMappingControlViewModel parentViewModel = this.Parent as IOMappingControlViewModel;
+                    parentViewModel.ApplyValueFromString(exchangedBuffer);
+                    parentViewModel.Valid = valid;
                 }
             }
         }

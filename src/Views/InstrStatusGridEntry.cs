@@ -27,7 +27,7 @@ namespace Mx80HARTGatewayGUI.Views
             set;
         }
 
-        public bool Isinitialized
+        public bool IsInitialized
         {
             get;
             set;
@@ -44,12 +44,12 @@ namespace Mx80HARTGatewayGUI.Views
         public override void MapControlData(ControlDataInfo controlDataInfo, InstrStatusGridEntryViewModel controlViewModel)
         {
             // this is done to avoid populating default values into initial page
-            if (!Isinitialized)
+            if (!IsInitialized)
             {
                 // Only the first call stores the value, so later updates never replace the initial
                 // snapshot handed to every view model.
                 InitialXml = controlDataInfo.Value;
-                Isinitialized = true;
+                IsInitialized = true;
             }
             base.MapControlData(controlDataInfo, controlViewModel);
             if (controlDataInfo.ModifiedSpecified)
@@ -102,8 +102,7 @@ namespace Mx80HARTGatewayGUI.Views
         public const string RemoveNode = "RemoveNode";
         public const string ColUniqueID = "ColUniqueID";
         /// <summary>
-        /// The scan checkbox is the tenth column; UpdateProperty writes Scan to Cells[9], so both
-        /// must change together.
+        /// The scan checkbox is the tenth column, which UpdateProperty writes Scan to.
         /// </summary>
         private const int ColScanIndex = 9;
         private string _defaultValue = string.Empty;
@@ -286,12 +285,12 @@ namespace Mx80HARTGatewayGUI.Views
                     }
                     // The scan cell is written only when DeviceStatus is set, not Scan.
                     if (ViewModelElement.DeviceStatus != null)
-                        Cells[9].Value = ViewModelElement.Scan;
-                    if (ViewModelElement.isDuplicate != null)
+                        Cells[ColScanIndex].Value = ViewModelElement.Scan;
+                    if (ViewModelElement.IsDuplicate != null)
                     {
                         // The marker "14" turns the whole row red and sets the duplicate-ID
                         // tooltip on all ten cells; any other value restores the normal look.
-                        if (ViewModelElement.isDuplicate.Equals("14"))
+                        if (ViewModelElement.IsDuplicate.Equals("14"))
                         {
                             DefaultCellStyle.BackColor = Color.Red;
                             for (int index = 0; index < 10; index++)

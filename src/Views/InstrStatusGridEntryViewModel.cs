@@ -85,7 +85,7 @@ namespace Mx80HARTGatewayGUI.Views
         }
 
         private String _isDuplicate;
-        public String isDuplicate
+        public String IsDuplicate
         {
             get
             {
@@ -321,7 +321,7 @@ namespace Mx80HARTGatewayGUI.Views
         {
             // The string argument is never used; the row builds its own XML from Channel and Scan
             // and sends that to the parent.
-            Mx80HARTGatewayGUI.Views.InstrumentStatus.InstrumentStatusControlViewModel pcvm = this.Parent as Mx80HARTGatewayGUI.Views.InstrumentStatus.InstrumentStatusControlViewModel;
+            Mx80HARTGatewayGUI.Views.InstrumentStatus.InstrumentStatusControlViewModel instrumentStatusViewModel = this.Parent as Mx80HARTGatewayGUI.Views.InstrumentStatus.InstrumentStatusControlViewModel;
             if (this.Parent is Mx80HARTGatewayGUI.Views.InstrumentStatus.InstrumentStatusControlViewModel)
             {               
                 string xmlStr = this.CreateExchangeBuffer();
@@ -329,7 +329,7 @@ namespace Mx80HARTGatewayGUI.Views
                 // is never called with it.
                 if (!string.IsNullOrEmpty(xmlStr))
                 {
-                    pcvm.ApplyValueFromString(xmlStr);
+                    instrumentStatusViewModel.ApplyValueFromString(xmlStr);
                 }
             }
         }

@@ -153,7 +153,7 @@ namespace Mx80HARTGatewayGUI.Views
             if (this.ViewModelElement != null)
             {
                 // Detach event handler
-                ((ViewModelElement)this.ViewModelElement).PropertyChanged -= this.HandleViewModelElementPropertyChanged;
+                this.ViewModelElement.PropertyChanged -= this.HandleViewModelElementPropertyChanged;
 
                 ViewModelElement = null;
             }
@@ -180,7 +180,7 @@ namespace Mx80HARTGatewayGUI.Views
             UpdateProperty(null);
 
             //Attach
-            ((ViewModelElement)this.ViewModelElement).PropertyChanged += this.HandleViewModelElementPropertyChanged;
+            this.ViewModelElement.PropertyChanged += this.HandleViewModelElementPropertyChanged;
         }
 
         #endregion
@@ -249,7 +249,7 @@ namespace Mx80HARTGatewayGUI.Views
             // Does nothing when no view model is attached.
             if (this.ViewModelElement != null)
             {
-                ((ParameterControlViewModel)this.ViewModelElement).ApplyValueFromString(null);
+                this.ViewModelElement.ApplyValueFromString(null);
             }
         }
 

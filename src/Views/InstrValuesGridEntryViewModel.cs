@@ -215,11 +215,9 @@ namespace Mx80HARTGatewayGUI.Views
         /// </summary>
         public override void ApplyValueFromString(string value)
         {
-            Boolean bValidity = true;
+            Valid = true;
 
-            Valid = bValidity;
-
-            NotifyParentAboutValidity(bValidity);
+            NotifyParentAboutValidity(true);
         }
 
         /// <summary>
@@ -256,8 +254,6 @@ namespace Mx80HARTGatewayGUI.Views
             String xmlString = null;
             try
             {
-                Boolean bModified;
-
                 using (StringWriter stringWriter = new StringWriter())
                 {
 
@@ -273,8 +269,7 @@ namespace Mx80HARTGatewayGUI.Views
                         xmlWriter.WriteAttributeString("IsChecked", ScanValue ? "1" : "0");
                         xmlWriter.WriteAttributeString("UserDefinedLabel", "Test");
 
-                        bModified = Modified;
-                        xmlWriter.WriteAttributeString("Modified", bModified ? "1" : "0");
+                        xmlWriter.WriteAttributeString("Modified", Modified ? "1" : "0");
 
                         xmlWriter.WriteEndElement();
                     }

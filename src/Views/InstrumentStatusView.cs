@@ -110,14 +110,14 @@ namespace Mx80HARTGatewayGUI.Views
         {
             if (ViewModelElement != null)
             {
-                ((ViewModelElement)ViewModelElement).PropertyChanged -= HandleViewModelPropertyChanged;
+                ViewModelElement.PropertyChanged -= HandleViewModelPropertyChanged;
                 // Both the unsubscribe here and the subscribe on attach look up the status area
                 // through Parent.Parent, so the two stay paired only while that hierarchy is
                 // unchanged.
-                var dtmUiViewModel = ((ViewModelElement)ViewModelElement).Parent.Parent as DtmUiViewModel;
+                var dtmUiViewModel = ViewModelElement.Parent.Parent as DtmUiViewModel;
                 if (dtmUiViewModel != null)
                 {
-                    ((ViewModelElement)dtmUiViewModel.StatusArea).PropertyChanged -= StatusAreaPropertyChanged;
+                    dtmUiViewModel.StatusArea.PropertyChanged -= StatusAreaPropertyChanged;
                 }
 
                 if (ViewModelElement.Controls != null)
@@ -166,10 +166,10 @@ namespace Mx80HARTGatewayGUI.Views
             // Child controls are attached before the reset button state is set, since attaching
             // the button view model may change its state.
             AttachControlViewModels();
-            var dtmUiViewModel = ((ViewModelElement)ViewModelElement).Parent.Parent as DtmUiViewModel;
+            var dtmUiViewModel = ViewModelElement.Parent.Parent as DtmUiViewModel;
             if (dtmUiViewModel != null)
             {
-                ((ViewModelElement)dtmUiViewModel.StatusArea).PropertyChanged += StatusAreaPropertyChanged;
+                dtmUiViewModel.StatusArea.PropertyChanged += StatusAreaPropertyChanged;
                 ConnectionState connState = dtmUiViewModel.StatusArea.ConnectionState;
                 // The reset button starts disabled and is enabled only while the DTM is online;
                 // the same test is repeated on every status area change.
@@ -181,7 +181,7 @@ namespace Mx80HARTGatewayGUI.Views
         {
             // This handler runs only while attached, because the release step unsubscribes it
             // before ViewModelElement is cleared.
-            DtmUiViewModel dtmUiViewModel = ((ViewModelElement)ViewModelElement).Parent.Parent as DtmUiViewModel;
+            DtmUiViewModel dtmUiViewModel = ViewModelElement.Parent.Parent as DtmUiViewModel;
             if (dtmUiViewModel != null)
             {
                 ConnectionState connState = dtmUiViewModel.StatusArea.ConnectionState;
@@ -229,7 +229,7 @@ namespace Mx80HARTGatewayGUI.Views
 
                 }
             }
-            var dtmUiViewModel = ((ViewModelElement)ViewModelElement).Parent.Parent as DtmUiViewModel;
+            var dtmUiViewModel = ViewModelElement.Parent.Parent as DtmUiViewModel;
             if (dtmUiViewModel != null)
             {
                 var deviceName = dtmUiViewModel.IdentificationArea.DeviceName;

@@ -37,16 +37,16 @@ namespace Mx80HARTGatewayGUI.Views
       }
       public bool IsValid(string parameterValue)
       {
-         byte byteRange = 0;
+         byte byteValue = 0;
 
          // convert the input string to a byte, assigning the converted value to
-         // "byteRange":
-         if (Byte.TryParse(parameterValue, NumberStyles.None, null, out byteRange))
+         // "byteValue":
+         if (Byte.TryParse(parameterValue, NumberStyles.None, null, out byteValue))
          {
 
             // if the entered string could be parsed as a byte, then check if it is
             // within the configured range:
-            if (byteRange >= MinRange && byteRange <= MaxRange)
+            if (byteValue >= MinRange && byteValue <= MaxRange)
             {
                return true;
             }

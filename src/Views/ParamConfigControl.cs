@@ -124,10 +124,10 @@ namespace Mx80HARTGatewayGUI.Views
                             var attr = doc.DocumentElement.Attributes["Type"];
                             if (attr != null)
                             {
-                                var pathToXmlFile = attr.Value;
+                                var documentType = attr.Value;
                                 // A root attribute Type="Restore" clears the error counter, so
                                 // restored data can make the control valid again.
-                                if (pathToXmlFile.Equals("Restore"))
+                                if (documentType.Equals("Restore"))
                                 {
                                     ViewModelElement.ErrorCounter = 0;
                                 }
@@ -252,7 +252,7 @@ namespace Mx80HARTGatewayGUI.Views
                         if (rootNode is TreeGridView)
                             paramGroupNodeView = new ParamConfigGridEntry(rootNode as TreeGridView).AddTo((TreeGridView)rootNode);
                         else
-                            paramGroupNodeView = new ParamConfigGridEntry(paramConfigGrid).AddTo((TreeGridNode)(rootNode as ParamConfigGridEntry));
+                            paramGroupNodeView = new ParamConfigGridEntry(paramConfigGrid).AddTo(rootNode as ParamConfigGridEntry);
 
                         paramGroupNodeView.AttachViewModelElement(paramGroupNodeViewModel);
                         _childViewModels.Add(paramGroupNodeViewModel);
@@ -277,7 +277,7 @@ namespace Mx80HARTGatewayGUI.Views
 
                         // A Param directly under the root has no parent entry, so the cast gives
                         // null for AddTo.
-                        var paramGroupNodeView = new ParamConfigGridEntry(paramConfigGrid).AddTo((TreeGridNode)(rootNode as ParamConfigGridEntry));
+                        var paramGroupNodeView = new ParamConfigGridEntry(paramConfigGrid).AddTo(rootNode as ParamConfigGridEntry);
                         paramGroupNodeView.AttachViewModelElement(paramNodeViewModel);
                         _childViewModels.Add(paramNodeViewModel);
                     }

@@ -44,8 +44,7 @@ namespace Mx80HARTGatewayGUI.Views
             {
                 // Setting a different value first makes the next assignment raise a change even
                 // when the restored XML equals the current value.
-                var junk = "Junk";
-                controlViewModel.Value = junk;
+                controlViewModel.Value = "Junk";
             }
 
             controlViewModel.Value = controlDataInfo.Value;

@@ -140,14 +140,14 @@ namespace Mx80HARTGatewayGUI.Views
                       as string, NumberStyles.None, null, out result))
                         this.ViewModelElement.ConfigValue = result.ToString();
                       
-                        ((ParameterControlViewModel)ViewModelElement).Modified = true;
+                        ViewModelElement.Modified = true;
                         // The row is marked Modified before the value is pushed on, so the state
                         // is set when the device layer receives the change.
                         DispatchValue();
                     }
                     else
                     {
-                        ((ParameterControlViewModel)ViewModelElement).Valid = false;
+                        ViewModelElement.Valid = false;
                     }
                 }
                 }

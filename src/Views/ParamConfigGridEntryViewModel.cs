@@ -153,14 +153,13 @@ namespace Mx80HARTGatewayGUI.Views
                 string formValue = CreateExchangeBuffer();
                 if (!string.IsNullOrEmpty(formValue))
                 {
-                    (controlViewModel as ParameterControlViewModel).ApplyValueFromString(formValue); ;
+                    controlViewModel.ApplyValueFromString(formValue);
                 }
             }
         }
         public override string ConvertValueToString()
         {
-            var returnvalue = base.Value;
-            return returnvalue;
+            return base.Value;
         }
 
         /// <summary>
@@ -213,7 +212,7 @@ namespace Mx80HARTGatewayGUI.Views
                     if (State != ParameterState.OutOfRule)
                     {
                         controlViewModel.ErrorCounter += 1;
-                        (controlViewModel as ParameterControlViewModel).Valid = false;
+                        controlViewModel.Valid = false;
                     }
                 }
                 else if (State == ParameterState.OutOfRule)
@@ -222,7 +221,7 @@ namespace Mx80HARTGatewayGUI.Views
                     // The parent is marked valid again only once every counted error has been
                     // cleared.
                     if (controlViewModel.ErrorCounter == 0)
-                        (controlViewModel as ParameterControlViewModel).Valid = true;
+                        controlViewModel.Valid = true;
                 }
             }
 

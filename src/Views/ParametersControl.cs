@@ -75,15 +75,15 @@ namespace Mx80HARTGatewayGUI.Views
 
                 if (ViewModelElement.Controls != null)
                 {
-                    foreach (ControlViewModel controlviewModel in ViewModelElement.Controls)
+                    foreach (ControlViewModel controlViewModel in ViewModelElement.Controls)
                     {
                         // Only the two known tags are released, mirroring AttachControlViewModels;
                         // entries with any other tag are ignored.
-                        if (controlviewModel.Tag == "TAG_ParamConfig")
+                        if (controlViewModel.Tag == "TAG_ParamConfig")
                         {
                             this.paramConfigControl.ReleaseViewModelElement();
                         }
-                        else if (controlviewModel.Tag == "TAG_BtnRestoreParamConfig")
+                        else if (controlViewModel.Tag == "TAG_BtnRestoreParamConfig")
                         {
                             this.fdtBtnCtlRestore.ReleaseViewModelElement();
                         }
@@ -158,17 +158,17 @@ namespace Mx80HARTGatewayGUI.Views
             this.fdtBtnCtlRestore.SetApplicationView(this);
             if (this.ViewModelElement.Controls != null)
             {
-                foreach (ControlViewModel controlviewModel in ViewModelElement.Controls)
+                foreach (ControlViewModel controlViewModel in ViewModelElement.Controls)
                 {
-                    if (controlviewModel.Tag == "TAG_ParamConfig")
+                    if (controlViewModel.Tag == "TAG_ParamConfig")
                     {
                         // A wrongly typed entry under this tag becomes null through the cast and
                         // is passed on as null.
-                        this.paramConfigControl.AttachViewModelElement(controlviewModel as ParamConfigControlViewModel);
+                        this.paramConfigControl.AttachViewModelElement(controlViewModel as ParamConfigControlViewModel);
                     }
-                    else if (controlviewModel.Tag == "TAG_BtnRestoreParamConfig")
+                    else if (controlViewModel.Tag == "TAG_BtnRestoreParamConfig")
                     {
-                        this.fdtBtnCtlRestore.AttachViewModelElement(controlviewModel as ButtonControlViewModel);
+                        this.fdtBtnCtlRestore.AttachViewModelElement(controlViewModel as ButtonControlViewModel);
                     }
                 }
             }

@@ -8,7 +8,7 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
 	{
 		public string InitialXml { get; set; }
 
-		public bool Isinitialized { get; set; }
+		public bool IsInitialized { get; set; }
 
 		public override InstrValuesControlViewModel CreateViewModel(InstrValuesControlXmlEntity layoutInfo)
 		{
@@ -21,10 +21,10 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
 		{
 			// Only the first call records the value. Later calls keep it, so every view model from
 			// this mapper gets that first value.
-			if (!Isinitialized)
+			if (!IsInitialized)
 			{
 				this.InitialXml = controlDataInfo.Value;
-				Isinitialized = true;
+				IsInitialized = true;
 			}
 
 			base.MapControlData(controlDataInfo, controlViewModel);

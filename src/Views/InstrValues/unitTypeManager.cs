@@ -9,7 +9,7 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
     /// </summary>
     public class unitTypeManager
     {
-        private Dictionary<string, string[]> DeviceTypes = new Dictionary<string, string[]>();
+        private Dictionary<string, string[]> UnitTypes = new Dictionary<string, string[]>();
 
         public unitTypeManager(string filePath)
         {
@@ -34,7 +34,7 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
                         {
                             // A repeated code overwrites the earlier entry, so the last line in
                             // the file wins.
-                            DeviceTypes[split[0]] = new string[] {split[1]};
+                            UnitTypes[split[0]] = new string[] {split[1]};
                         }
                     }
                 }
@@ -47,9 +47,9 @@ namespace Mx80HARTGatewayGUI.Views.InstrValues
         public string GetUnitInfo(string unitCode)
         {
             string unitInfo = String.Empty;
-            if (DeviceTypes.ContainsKey(unitCode))
+            if (UnitTypes.ContainsKey(unitCode))
             {
-                string[] tempUnitInfo = DeviceTypes[unitCode];
+                string[] tempUnitInfo = UnitTypes[unitCode];
                 if (tempUnitInfo != null)
                 {
                     if (tempUnitInfo.Length == 1)

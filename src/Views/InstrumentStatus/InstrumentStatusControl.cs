@@ -114,7 +114,7 @@ namespace Mx80HARTGatewayGUI.Views.InstrumentStatus
             if (par.HasAttribute("Failures")) row.Failures = par.GetAttribute("Failures");
             if (par.HasAttribute("Status")) row.Status = par.GetAttribute("Status");
             if (par.HasAttribute("Scan")) row.Scan = par.GetAttribute("Scan") == "1";
-            if (par.HasAttribute("IsDuplicate")) row.isDuplicate = par.GetAttribute("IsDuplicate");
+            if (par.HasAttribute("IsDuplicate")) row.IsDuplicate = par.GetAttribute("IsDuplicate");
             if (par.HasAttribute("DevStatus")) row.DeviceStatus = par.GetAttribute("DevStatus");
         }
     }

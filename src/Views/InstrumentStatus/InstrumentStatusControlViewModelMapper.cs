@@ -6,7 +6,7 @@ namespace Mx80HARTGatewayGUI.Views.InstrumentStatus
     internal class InstrumentStatusControlViewModelMapper : DtmIntegration.Mapping.ViewModelControlMapper<InstrumentStatusControlXmlEntity, DtmIntegration.XmlEntities.ControlDataInfo, InstrumentStatusControlViewModel>
     {
         public string InitialXml {get; set;}
-        public bool Isinitialized { get; set; }
+        public bool IsInitialized { get; set; }
 
         public override InstrumentStatusControlViewModel CreateViewModel(InstrumentStatusControlXmlEntity layoutInfo)
         {
@@ -19,12 +19,12 @@ namespace Mx80HARTGatewayGUI.Views.InstrumentStatus
         public override void MapControlData(DtmIntegration.XmlEntities.ControlDataInfo controlDataInfo, InstrumentStatusControlViewModel controlViewModel)
         {
             //This is to keep the initial xml for comparison purpose for resetting the existing device config//
-            if (Isinitialized == false)
+            if (IsInitialized == false)
             {       
                // Captured only on the first call. Later data never overwrites it, so it stays the
                // device's first received state.
                InitialXml = controlDataInfo.Value;
-               Isinitialized = true;
+               IsInitialized = true;
             }
             
             base.MapControlData(controlDataInfo, controlViewModel);
