@@ -288,8 +288,8 @@ namespace Mx80HARTGatewayGUI
       /// <returns>status that reports whether the update  is successfull or not</returns>
       protected override bool OnUpdateUi(UpdateUiArgs args)
       {
-         // Reasons the base controller handles stop here; reason DtmStatusChanged additionally parses its string
-         // details as DTM status info.
+         // Reasons the base controller handles stop here; reason DtmStatusChanged additionally
+         // parses its string details as DTM status info.
          if (base.OnUpdateUi(args) == true)
          {
             if (args.Reason == Constants.UpdateReason.DtmStatusChanged)
